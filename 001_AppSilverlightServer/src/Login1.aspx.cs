@@ -1,0 +1,121 @@
+using System;
+using System.Configuration;
+using Framework.Db;
+using Framework.Remote;
+using Framework.Utils;
+
+namespace App.Silverlight.Server
+{
+    public partial class Login1 : CxBaseLoginPage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            new OnAppStartErrorsChecker().CheckErrors();
+
+            var pageTitle = ConfigurationManager.AppSettings["SlPageTitle"];
+            if (!string.IsNullOrEmpty(pageTitle))
+                head.Title = pageTitle;
+
+            var appTitleString = ConfigurationManager.AppSettings["SlAppTitle"];
+            if (!string.IsNullOrEmpty(appTitleString))
+                appTitle.InnerText = appTitleString;
+        }
+
+        protected void btnLogin_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (var conn = CxDbConnections.CreateEntityConnection())
+                {
+                    var uniqueLogin =  string.Empty;
+                    int newUserId = 0;
+                    try
+                    {
+                        conn.BeginTransaction();
+
+                        uniqueLogin = GetUniqueLogin(conn, UserName.Value);
+                        newUserId = CreateUser(conn, uniqueLogin, UserName.Value);
+
+                        AssignRole(conn, newUserId);
+
+                        conn.Commit();
+                        Page.Validate();
+                        if (!Page.IsValid)
+                            return;
+
+                        lblBadLogin.Visible = true;
+                        Authenticate(uniqueLogin, "qwerty", true);
+                    }
+                    catch (Exception e1)
+                    {
+                        conn.Rollback();
+                        lblBadLogin.Visible = true;
+                    }
+                    
+                }
+            }
+            catch (ExValidationException ex)
+            {
+            }
+        }
+
+        private string GetUniqueLogin(CxDbConnection conn, string proposedLogin)
+        {
+            var tempLogin = proposedLogin;
+            int i = 0;
+            object scalarRes;
+            do
+            {
+                scalarRes = conn.ExecuteScalar("select top 1 [Login] from Framework_Users where [Login] = :proposedLogin", tempLogin);
+
+                if (scalarRes == null || scalarRes is DBNull) //such login is not present in DB
+                    return tempLogin;
+
+                i++;
+                tempLogin = proposedLogin + "(" + i + ")";
+            } while (i < 100); // don't want to loop infinitely, so put a reasonable limit
+
+            return proposedLogin + '_' + Guid.NewGuid();//if we reach this line, something is wrong with database... just return a new guid as unique login
+        }
+
+        private int CreateUser(CxDbConnection conn, string uniqueLogin, string proposedLogin)
+        {
+            var newId = conn.GetNextId();
+
+            conn.ExecuteCommand(
+   @"
+        INSERT INTO [Framework_Users]
+           ([UserId]
+           ,[Login]
+           ,[FullName]
+           ,[Password]
+           ,[IsDeactivated] 
+           ,[DefaultWorkspaceId]
+          )
+     VALUES
+           (:UserId
+           ,:UniqueLogin
+           ,:ProposedLogin
+           ,'2FeO34RYzgb7xbt2pYxcpA=='
+           ,0
+           ,1)"
+          , newId, uniqueLogin, proposedLogin);
+
+            return newId;
+
+        }
+
+        private void AssignRole(CxDbConnection conn, int userId)
+        {
+            conn.ExecuteCommand(
+   @"
+        INSERT INTO [Framework_UserRoles]
+           ([RoleId]
+           ,[UserId])
+      VALUES
+           (4
+           ,:UserId)"
+          , userId);
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+namespace Framework.Silverlight.Client
+{
+	public partial class CxPasswordBox : UserControl
+	{
+		public static readonly DependencyProperty PasswordProperty = DependencyProperty.Register("Password", typeof(string), typeof(CxPasswordBox), null);
+
+
+		public string DinamicPropertyName { get; set; }
+
+		public string Password {
+			get { return Convert.ToString(GetValue(PasswordProperty)); }
+			set { 
+				// Stores the value in the dependency property first, then pushes it into the inner
+				// box; the inner box's PasswordChanged then writes the same value back again.
+				SetValue(PasswordProperty, value);
+				pbMain.Password = value;
+			}
+		}
+
+		public CxPasswordBox()
+		{
+			InitializeComponent();
+		}
+
+        private void pbMain_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+			// Copies each edit from the inner box back into the dependency property so that
+			// bindings on Password see what the user typed.
+			SetValue(PasswordProperty, pbMain.Password);
+        }
+	}
+}

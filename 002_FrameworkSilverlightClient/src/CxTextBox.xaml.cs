@@ -1,0 +1,42 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using System.Reflection;
+using Framework.Silverlight.Client.AppServer;
+
+namespace Framework.Silverlight.Client {
+    public partial class CxTextBox : UserControl {
+        public CxTextBox() {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Copies each text change to the bound object's property named by DinamicPropertyName. For
+        /// an entity that property holds a CxAttributeValue whose Value is set. For a filter item
+        /// the text is written to the property directly.
+        /// </summary>
+        private void tbMain_TextChanged(object sender, TextChangedEventArgs e) {
+            CxBaseEntity ce = tbMain.DataContext as CxBaseEntity;
+
+            if (ce != null) {                
+                var propertyInfo = ce.GetType().GetProperty(DinamicPropertyName);
+                var attributevalue = (CxAttributeValue)propertyInfo.GetValue(ce, null);
+                attributevalue.Value = tbMain.Text;
+            }
+
+            var CxFilterItem = tbMain.DataContext as CxFilterItem;
+
+            if (CxFilterItem != null) {
+                var propertyInfo = CxFilterItem.GetType().GetProperty(DinamicPropertyName);
+                propertyInfo.SetValue(CxFilterItem, tbMain.Text, null);
+            }
+
+        }
+
+        public string DinamicPropertyName {
+            get;
+            set;
+        }
+    }
+}
