@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="App.Silverlight.Server.Global" Language="C#" %>

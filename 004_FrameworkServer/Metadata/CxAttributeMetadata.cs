@@ -1,0 +1,52 @@
+using System.Xml.Linq;
+
+namespace Framework.Metadata
+{
+    /// <summary>
+    /// Attribute of an entity usage; its id is the column name in the entity usage's data object.
+    /// </summary>
+    public class CxAttributeMetadata : CxMetadataObject
+    {
+        public CxAttributeMetadata(CxEntityUsageMetadata entityUsage, XElement element)
+            : base(entityUsage.Holder, element)
+        {
+            EntityUsage = entityUsage;
+        }
+
+        public CxEntityUsageMetadata EntityUsage { get; protected set; }
+
+        /// <summary>
+        /// The attribute's type: int, string, longstring, boolean, datetime, float, file, ...
+        /// </summary>
+        public string Type
+        {
+            get { return this["type"] ?? "string"; }
+        }
+
+        public bool PrimaryKey
+        {
+            get { return GetBool("primary_key"); }
+        }
+
+        /// <summary>
+        /// Id of the attribute that holds the file name of this BLOB attribute.
+        /// </summary>
+        public string BlobFileNameAttributeId
+        {
+            get { return this["blob_file_name_attribute_id"]; }
+        }
+
+        public string BlobFileSizeAttributeId
+        {
+            get { return this["blob_file_size_attribute_id"]; }
+        }
+
+        /// <summary>
+        /// The default value of a new entity, as text.
+        /// </summary>
+        public string Default
+        {
+            get { return this["default"]; }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Web.UI;
+
+namespace Framework.Remote
+{
+    /// <summary>
+    /// Page that shows the error that OnAppStartErrorsChecker sent the request with.
+    /// </summary>
+    public class CxErrorPage : Page
+    {
+        protected Exception Error
+        {
+            get { return Context.Items[OnAppStartErrorsChecker.ErrorPageExceptionKey] as Exception; }
+        }
+
+        public string Message
+        {
+            get { return Error != null ? Error.Message : string.Empty; }
+        }
+
+        public string StackTrace
+        {
+            get { return Error != null ? Error.ToString() : string.Empty; }
+        }
+    }
+}
