@@ -2,7 +2,7 @@
 <!DOCTYPE html>
 <html>
 <head runat="server">
-    <title></title>
+    <title>Tracker</title>
     <style type="text/css">
         html, body, form { height: 100%; margin: 0; padding: 0; overflow: hidden; }
         #silverlightControlHost { height: 100%; width: 100%; }

@@ -26,6 +26,11 @@ namespace Framework.Silverlight.Client
 
 		private void Application_Startup(object sender, StartupEventArgs e)
 		{
+			// The context's resources are the application resources, and types of this assembly are
+			// looked up through MainAssembly; both are set before the main page uses the context.
+			CxAppContext.Instance.Resources = this.Resources;
+			CxAppContext.Instance.MainAssembly = typeof(App).Assembly;
+			this.RootVisual = new CxMainPage();
 		}
 
 		private void Application_Exit(object sender, EventArgs e)

@@ -87,7 +87,7 @@ namespace Framework.Silverlight.Client
                 this.m_Validator = CxAppContext.Instance.AttributeValidators[attributeMetadata.Type];
             this.IsPrimaryKey = attributeMetadata.PrimaryKey;
             this.AttributeId = attributeMetadata.Id;
-            this.HasDependencies = attributeMetadata.DependentAttributesIds.Count > 0 || attributeMetadata.DependentMandatoryAttributesIds.Count > 0 || attributeMetadata.DependentMandatoryAttributesIds.Count > 0;
+            this.HasDependencies = attributeMetadata.DependentAttributesIds.Count > 0 || attributeMetadata.DependentMandatoryAttributesIds.Count > 0 || attributeMetadata.DependentStateIds.Count > 0;
         }
 
         public CxClientAttributeMetadata AttributeMetadata { get; private set; }

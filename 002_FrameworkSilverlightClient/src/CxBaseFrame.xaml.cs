@@ -11,9 +11,6 @@ using System.Windows.Media.Animation;
 using System.Threading;
 using Framework.Silverlight.Client.AppServer;
 using System.Collections.ObjectModel;
-using Liquid.Collections;
-using System.Windows.Controls.Data;
-using Framework.Silverlight.Client.Session;
 
 namespace Framework.Silverlight.Client
 {

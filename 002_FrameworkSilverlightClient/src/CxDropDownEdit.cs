@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
-using Framework.Silverlight.Client.Controls;
 using AppServer = Framework.Silverlight.Client.AppServer;
 namespace Framework.Silverlight.Client
 {

@@ -4,8 +4,6 @@ namespace Framework.Silverlight.Client {
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
-    using Framework.Silverlight.Data;
-    using Framework.Silverlight.Qml.Presenters;
     using System.Windows.Data;
 
     /// <summary>

@@ -135,7 +135,7 @@ namespace Framework.Silverlight.Client
         /// </summary>
         public virtual FrameworkElement GetFilterControl(CxAttribute attribute, Binding binding)
         {
-            var txtBox = new Controls.CxTextBox
+            var txtBox = new CxTextBox
             {
                 tbMain = {MaxLength = attribute.AttributeMetadata.MaxLength},      
             };

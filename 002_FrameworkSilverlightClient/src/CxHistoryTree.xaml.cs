@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 
 using Framework.Silverlight.Client.AppServer;
-using Framework.Silverlight.Common;
 
 namespace Framework.Silverlight.Client
 {

@@ -74,6 +74,7 @@ namespace Framework.Silverlight.Client
         private readonly CxAppContext m_Context = null;
         private CxEntityMarks m_EntityMarks = null;
         private CxEntityMark m_SelectedEntityMark;
+        private object m_ChosenWorkspaceId;
         private IEnumerable<CxClientSectionMetadata> m_Sections;
         #endregion
 
@@ -353,11 +354,8 @@ namespace Framework.Silverlight.Client
         /// </summary>
         private void m_cmbWorkspaces_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // Clearing the items of this combo box also drops its selection. The follow-up handler
-            // reads SelectedItem later, so this step depends on the combo box being replaced by
-            // the reload or the selection being restored before that read.
-            m_cmbWorkspaces.Items.Clear();
             m_cmbWorkspaces.IsDropDownOpen = false;
+            m_ChosenWorkspaceId = ((ComboBoxItem)m_cmbWorkspaces.SelectedItem).Tag;
 
             if (m_Context.FrameStack.ActiveFrame != null)
             {
@@ -718,11 +716,12 @@ namespace Framework.Silverlight.Client
             m_Context.FrameContainer.UnloadFrame(frame);
 
             CxGetPortalHandler gePortalHandler = new CxGetPortalHandler(GetPortalMetadataCompleted);
-            // Reloads the portal for the workspace chosen in the combo box, whose item Tag holds
-            // the parsed WorkspaceId. This runs only after the active frame has saved its data and
-            // been unloaded, so no unsaved edits are lost when the sections are rebuilt.
+            // Reloads the portal for the workspace chosen in the combo box, whose item Tag, the
+            // parsed WorkspaceId, was kept when it was chosen: a reply during the save may rebuild
+            // the combo box. This runs only after the active frame has saved its data and been
+            // unloaded, so no unsaved edits are lost when the sections are rebuilt.
             gePortalHandler.InvokeMethod(m_Context.GetServiceClientInstance(),
-                                         new List<object> { ((ComboBoxItem)m_cmbWorkspaces.SelectedItem).Tag },
+                                         new List<object> { m_ChosenWorkspaceId },
                                          Guid.NewGuid());
         }
 

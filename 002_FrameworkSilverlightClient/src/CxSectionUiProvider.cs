@@ -60,16 +60,16 @@ namespace Framework.Silverlight.Client
       CxTreeItemUiProvider itemProvider = new CxTreeItemUiProvider();
       CxTreeView tree = new CxTreeView();
       itemProvider.Tree = tree;
+      // The tree is attached even when no item is visible, because the main page uses the tree
+      // of every tool box item.
+      toolBoxItem.TreeView = tree;
 
-      // The tree is attached only if at least one visible item exists, so a section with none
-      // keeps no tree view.
       foreach (CxTreeItem treeItem in sectionMetadata.TreeItems)
       {
         if (treeItem.TreeItemMetadata.Visible)
         {
           CxNode node = (CxNode)itemProvider.GetUiItem(treeItem);
           ((CxTreeView)tree).tvMain.Nodes.Add(node);
-          toolBoxItem.TreeView = tree;
         }
       }
 

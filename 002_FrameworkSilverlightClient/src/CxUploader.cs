@@ -7,11 +7,6 @@ using System.ServiceModel;
 namespace Framework.Silverlight.Client
 {
 	/// <summary>
-	/// Событие изменения хода загрузки
-	/// </summary>
-	public delegate void DxUploadProgressChanged(object sender, CxUploadProgressChangedEventArgs e);
-
-	/// <summary>
 	/// Sends a stream to the server in checksummed chunks of ChunkSize bytes (102400) and resends
 	/// chunks that fail.
 	/// </summary>
@@ -218,7 +213,8 @@ namespace Framework.Silverlight.Client
 		/// </summary>
 		private float CalculateSpeed(DateTime startTime, int chunkSize)
 		{
-			long duration = (DateTime.Now - startTime).Ticks;
+			// A chunk sent within the clock's resolution counts as one tick, not as zero.
+			long duration = Math.Max(1, (DateTime.Now - startTime).Ticks);
 
 			long second = new TimeSpan(0, 0, 0, 1).Ticks;
 

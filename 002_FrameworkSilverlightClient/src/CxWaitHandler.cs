@@ -33,13 +33,13 @@ namespace Framework.Silverlight.Client
 			// Polls every 50 ms so the elapsed time can be checked between waits.
 			while (!WaitHandle.WaitAll(events, 50))
 			{
-				// A Timeout of -1 means wait with no limit; otherwise Timeout is in seconds, e.g.
-				// 30 cancels after just over 30 s.
+				// A Timeout of -1 means wait with no limit; otherwise Timeout is in milliseconds,
+				// e.g. 30000 cancels after just over 30 s.
 				if (asyncOperationObject.Timeout != -1)
 				{
 					m_spendTime = DateTime.Now - startTime;
 
-					if (m_spendTime > new TimeSpan(0, 0, 0, asyncOperationObject.Timeout))
+					if (m_spendTime > new TimeSpan(0, 0, 0, 0, asyncOperationObject.Timeout))
 					{
 						asyncOperationObject.CancelAsyncOpepation();
 

@@ -109,7 +109,7 @@ namespace Framework.Silverlight.Client
             CxWaitHandler<ExecuteCommandCompletedEventArgs> hlHandle;
             ExecuteCommandCompletedEventArgs lRes;
 
-            lHandler = new _CxExecuteCommandHandler(commandParams);
+            lHandler = new _CxExecuteCommandHandler(Guid.NewGuid(), commandParams);
             hlHandle = new CxWaitHandler<ExecuteCommandCompletedEventArgs>();
             lRes = hlHandle.WaitOne(lHandler);
             return lRes.Result;
@@ -121,7 +121,7 @@ namespace Framework.Silverlight.Client
             CxWaitHandler<GetEntityListCompletedEventArgs> hlHandle;
             GetEntityListCompletedEventArgs lRes;
 
-            lHandler = new _CxGetEntityListHandler(prms);
+            lHandler = new _CxGetEntityListHandler(Guid.NewGuid(), prms);
             hlHandle = new CxWaitHandler<GetEntityListCompletedEventArgs>();
             lRes = hlHandle.WaitOne(lHandler);
             return lRes.Result;
@@ -133,7 +133,7 @@ namespace Framework.Silverlight.Client
             CxWaitHandler<GetChildEntityListCompletedEventArgs> hlHandle;
             GetChildEntityListCompletedEventArgs lRes;
 
-            lHandler = new _CxGetChildEntityListHandler(prms);
+            lHandler = new _CxGetChildEntityListHandler(Guid.NewGuid(), prms);
             hlHandle = new CxWaitHandler<GetChildEntityListCompletedEventArgs>();
             lRes = hlHandle.WaitOne(lHandler);
             return lRes.Result;
@@ -145,7 +145,7 @@ namespace Framework.Silverlight.Client
             CxWaitHandler<GetEntityFromPkCompletedEventArgs> hlHandle;
             GetEntityFromPkCompletedEventArgs lRes;
 
-            lHandler = new _CxGetEntityFromPkHandler(prms);
+            lHandler = new _CxGetEntityFromPkHandler(Guid.NewGuid(), prms);
             hlHandle = new CxWaitHandler<GetEntityFromPkCompletedEventArgs>();
             lRes = hlHandle.WaitOne(lHandler);
             return lRes.Result;
@@ -157,7 +157,7 @@ namespace Framework.Silverlight.Client
             CxWaitHandler<GetFilterFormRowSourcesCompletedEventArgs> hlHandle;
             GetFilterFormRowSourcesCompletedEventArgs lRes;
 
-            lHandler = new _CxGetRowSourcesHandler(prms);
+            lHandler = new _CxGetRowSourcesHandler(Guid.NewGuid(), prms);
             hlHandle = new CxWaitHandler<GetFilterFormRowSourcesCompletedEventArgs>();
             lRes = hlHandle.WaitOne(lHandler);
             return lRes.Result;
@@ -169,19 +169,19 @@ namespace Framework.Silverlight.Client
             CxWaitHandler<LogoutCompletedEventArgs> hlHandle;
             LogoutCompletedEventArgs lRes;
 
-            lHandler = new _CxLogoutHandler();
+            lHandler = new _CxLogoutHandler(Guid.NewGuid());
             hlHandle = new CxWaitHandler<LogoutCompletedEventArgs>();
             lRes = hlHandle.WaitOne(lHandler);
             return lRes.Result;
             }
 
-        public CxAssemblyContainer GetAssembly()
+        public CxAssemblyContainer GetAssembly(string id)
             {
             _CxGetAssemblyHandler lHandler;
             CxWaitHandler<GetAssemblyCompletedEventArgs> hlHandle;
             GetAssemblyCompletedEventArgs lRes;
 
-            lHandler = new _CxGetAssemblyHandler();
+            lHandler = new _CxGetAssemblyHandler(id);
             hlHandle = new CxWaitHandler<GetAssemblyCompletedEventArgs>();
             lRes = hlHandle.WaitOne(lHandler);
             return lRes.Result;
@@ -199,16 +199,13 @@ namespace Framework.Silverlight.Client
             return lRes.Result;
             }
 
-        /// <summary>
-        /// attributeId is not passed to the handler; only prms reaches the server.
-        /// </summary>
         public CxClientRowSource GetRowSource(string attributeId, CxQueryParams prms)
             {
             _CxGetRowSourceHandler lHandler;
             CxWaitHandler<GetRowSourceCompletedEventArgs> hlHandle;
             GetRowSourceCompletedEventArgs lRes;
 
-            lHandler = new _CxGetRowSourceHandler(prms);
+            lHandler = new _CxGetRowSourceHandler(attributeId, prms);
             hlHandle = new CxWaitHandler<GetRowSourceCompletedEventArgs>();
             lRes = hlHandle.WaitOne(lHandler);
             return lRes.Result;

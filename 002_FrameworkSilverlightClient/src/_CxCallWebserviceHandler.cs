@@ -29,7 +29,7 @@ namespace Framework.Silverlight.Client
         protected CxAppContext m_Context = CxAppContext.Instance;
         private readonly ManualResetEvent m_ResetEvent = new ManualResetEvent(false);
         /// <summary>
-        /// Configured in seconds by the constructor.
+        /// Configured in milliseconds by the constructor.
         /// </summary>
         private readonly int m_Timeout = -1;
         protected Guid m_ContextId;
@@ -60,8 +60,10 @@ namespace Framework.Silverlight.Client
             // Parameters are kept in call order; the context id is appended after them when the
             // method is invoked.
             m_Params.AddRange(methodParams);
-            // get the timeout for all webservice calls in seconds
-            m_Timeout = Convert.ToInt32(CxConfig.Instance["WebServiceTimeout"]);
+            // WebServiceTimeout is in milliseconds, as for the binding in CxAppContext; a missing
+            // or non-numeric value falls back to 30000 ms.
+            if (!int.TryParse(CxConfig.Instance["WebServiceTimeout"], out m_Timeout))
+                m_Timeout = 30000;
         }
 
         #endregion Constructors

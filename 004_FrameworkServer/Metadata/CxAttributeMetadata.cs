@@ -20,12 +20,12 @@ namespace Framework.Metadata
         /// </summary>
         public string Type
         {
-            get { return this["type"] ?? "string"; }
+            get { return this["Type"] ?? "string"; }
         }
 
         public bool PrimaryKey
         {
-            get { return GetBool("primary_key"); }
+            get { return GetBool("PrimaryKey"); }
         }
 
         /// <summary>
@@ -33,12 +33,12 @@ namespace Framework.Metadata
         /// </summary>
         public string BlobFileNameAttributeId
         {
-            get { return this["blob_file_name_attribute_id"]; }
+            get { return this["BlobFileNameAttributeId"]; }
         }
 
         public string BlobFileSizeAttributeId
         {
-            get { return this["blob_file_size_attribute_id"]; }
+            get { return this["BlobFileSizeAttributeId"]; }
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Framework.Metadata
         /// </summary>
         public string Default
         {
-            get { return this["default"]; }
+            get { return this["Default"]; }
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Framework.Metadata
         /// </summary>
         public string DbObject
         {
-            get { return this["db_object"]; }
+            get { return this["DbObject"]; }
         }
 
         public IEnumerable<CxAttributeMetadata> PrimaryKeyAttributes

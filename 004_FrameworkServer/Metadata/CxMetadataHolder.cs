@@ -15,9 +15,26 @@ namespace Framework.Metadata
         {
             var root = XDocument.Load(fileName).Root;
             EntityUsages = new CxEntityUsagesMetadata(root.Elements("entity_usage").Select(e => new CxEntityUsageMetadata(this, e)));
+            Objects = root.Elements().Where(e => e.Name != "entity_usage").Select(e => new CxMetadataObject(this, e)).ToList();
+            Current = this;
         }
 
+        /// <summary>
+        /// The metadata the application loaded last.
+        /// </summary>
+        public static CxMetadataHolder Current { get; protected set; }
+
         public CxEntityUsagesMetadata EntityUsages { get; protected set; }
+
+        /// <summary>
+        /// The other metadata objects: sections, classes, assemblies, images, layouts and row sources.
+        /// </summary>
+        public List<CxMetadataObject> Objects { get; protected set; }
+
+        public IEnumerable<CxMetadataObject> ObjectsOf(string elementName)
+        {
+            return Objects.Where(o => o.ElementName == elementName);
+        }
     }
 
     /// <summary>
