@@ -68,6 +68,9 @@ stop() {
 }
 
 tests() {
+    mkdir -p "$RUN"
+    exec 9> "$RUN/test.lock"
+    flock 9
     build
     stop
     start

@@ -84,7 +84,7 @@ namespace Framework.Entity
         /// </summary>
         public void WriteChangesToDb(CxDbConnection conn)
         {
-            var attributes = EntityUsage.Attributes.Where(a => m_Values.ContainsKey(a.Id)).ToList();
+            var attributes = EntityUsage.Attributes.Where(a => a.Expression == null && m_Values.ContainsKey(a.Id)).ToList();
             if (IsNew)
                 conn.ExecuteCommand(
                     "insert into " + EntityUsage.DbObject + " (" + string.Join(", ", attributes.Select(a => a.Id)) +
@@ -105,7 +105,7 @@ namespace Framework.Entity
         public bool ReadFromDb(CxDbConnection conn)
         {
             using (var reader = conn.ExecuteReader(
-                "select " + string.Join(", ", EntityUsage.Attributes.Select(a => a.Id)) +
+                "select " + EntityUsage.ComposeSelectList(true) +
                 " from " + EntityUsage.DbObject + " where " + EntityUsage.ComposePKCondition(), this))
             {
                 if (!reader.Read())

@@ -42,6 +42,22 @@ namespace Framework.Metadata
         }
 
         /// <summary>
+        /// SQL expression that computes the attribute's value; such an attribute is not stored.
+        /// </summary>
+        public string Expression
+        {
+            get { return this["Expression"]; }
+        }
+
+        /// <summary>
+        /// True for the binary attributes, whose bytes are downloaded apart from the entity.
+        /// </summary>
+        public bool IsBlob
+        {
+            get { return Type == "file" || Type == "image"; }
+        }
+
+        /// <summary>
         /// The default value of a new entity, as text.
         /// </summary>
         public string Default

@@ -43,6 +43,15 @@ namespace Framework.Metadata
         }
 
         /// <summary>
+        /// The select list of all attributes in their order; BLOB attributes give null unless asked for.
+        /// </summary>
+        public string ComposeSelectList(bool withBlobs)
+        {
+            return string.Join(", ", Attributes.Select(a =>
+                a.Expression != null ? "(" + a.Expression + ") as " + a.Id : a.IsBlob && !withBlobs ? "null as " + a.Id : a.Id));
+        }
+
+        /// <summary>
         /// The condition on the primary key, such as "ISSUEID = :ISSUEID", with the key's values as parameters.
         /// </summary>
         public string ComposePKCondition()

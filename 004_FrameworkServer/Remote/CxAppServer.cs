@@ -142,7 +142,7 @@ namespace Framework.Remote
                     AssembliesData = new Dictionary<string, byte[]>(),
                     Frames = Holder.ObjectsOf("layout").Select(GetLayoutElement).ToList(),
                     Images = Holder.ObjectsOf("image").Select(i => i.CopyTo(new CxClientImageMetadata())).ToList(),
-                    StaticRowsources = Holder.ObjectsOf("row_source").Where(r => r["Static"] == "true").Select(r => GetRowSource(conn, r, null)).ToList(),
+                    StaticRowsources = Holder.ObjectsOf("row_source").Where(r => r["Static"] == "true").Select(r => GetRowSource(conn, r.Id, r["Sql"], null)).ToList(),
                     ClientEntityMarks = GetEntityMarks(conn, user),
                     ApplicationValues = new Dictionary<string, object>
                     {
@@ -179,10 +179,10 @@ namespace Framework.Remote
         /// The row source's items: its SQL's first column is the value, the second the text, a third the image id.
         /// Its parameters take the given values by name.
         /// </summary>
-        protected CxClientRowSource GetRowSource(CxDbConnection conn, CxMetadataObject rowSource, IxValueProvider values)
+        protected CxClientRowSource GetRowSource(CxDbConnection conn, string rowSourceId, string sql, IxValueProvider values)
         {
             var items = new List<CxClientRowSourceItem>();
-            using (var reader = values == null ? conn.ExecuteReader(rowSource["Sql"]) : conn.ExecuteReader(rowSource["Sql"], values))
+            using (var reader = values == null ? conn.ExecuteReader(sql) : conn.ExecuteReader(sql, values))
                 while (reader.Read())
                     items.Add(new CxClientRowSourceItem
                     {
@@ -190,7 +190,7 @@ namespace Framework.Remote
                         Text = Convert.ToString(reader.GetValue(1)),
                         ImageId = reader.FieldCount > 2 && !reader.IsDBNull(2) ? reader.GetString(2) : null
                     });
-            return new CxClientRowSource { RowSourceId = rowSource.Id, RowSourceData = items };
+            return new CxClientRowSource { RowSourceId = rowSourceId, RowSourceData = items };
         }
 
         public CxClientEntityMetadata GetEntityMetadata(string entityUsageId)

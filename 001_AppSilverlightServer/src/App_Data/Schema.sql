@@ -25,6 +25,19 @@ create table Framework_UserRoles (
   primary key (RoleId, UserId));
 insert into Framework_UserRoles (RoleId, UserId) values (1, 1);
 
+-- Each user's bookmarks (MarkType 'B') and recent items ('R'): one mark per entity, newest the highest Position.
+-- KeyValues holds the primary key's values as XML, such as <k ISSUEID="3" />.
+create table Framework_EntityMarks (
+  MarkId int not null primary key,
+  UserId int not null references Framework_Users (UserId),
+  MarkType nvarchar(1) not null,
+  EntityUsageId nvarchar(100) not null,
+  PrimaryKeyText nvarchar(400) not null,
+  KeyValues nvarchar(1000) not null,
+  Name nvarchar(400) not null,
+  OpenMode nvarchar(20) not null,
+  Position int not null);
+
 -- Statuses, severities and importances of issues.
 create table Itr_Lookup (
   LOOKUPID int not null primary key,
