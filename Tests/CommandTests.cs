@@ -49,10 +49,12 @@ namespace Tests
             entity["NAME"] = "Saved issue";
             entity["PROJECTID"] = (double)project[0];
             entity["VERSIONID"] = project[1].ToString();
+            entity["SEVERITYID"] = int.MinValue;
             var saved = service.Call<ExecuteCommandCompletedEventArgs>("ExecuteCommand", Guid.NewGuid(), Command("SAVE", "Itr_Issue", entity, true)).Result;
             Assert.Null(saved.Error);
             Assert.Equal(new object[] { "Saved issue" }, DataTests.Column(metadata, saved, "NAME"));
-            Assert.Equal(new object[] { project[1] }, DataTests.Column(metadata, ReadIssue(service, entity["ISSUEID"]), "VERSIONID"));
+            var read = ReadIssue(service, entity["ISSUEID"]);
+            Assert.Equal(new object[] { project[1], null }, new[] { "VERSIONID", "SEVERITYID" }.Select(id => DataTests.Column(metadata, read, id).Single()));
 
             entity["NAME"] = "Changed issue";
             service.Call<ExecuteCommandCompletedEventArgs>("ExecuteCommand", Guid.NewGuid(), Command("SAVE", "Itr_Issue", entity));

@@ -31,7 +31,7 @@ namespace Tests
 
         public static CxDbConnection OpenDb()
         {
-            return new CxDbConnection("Data Source=" + Path.Combine(WebRoot, "App_Data", "App.db") + ";Default Timeout=30", "Stubs.SqlServer");
+            return new CxDbConnection("Data Source=" + Path.Combine(WebRoot, "App_Data", "App.db") + ";Default Timeout=30;Enlist=N", "Stubs.SqlServer");
         }
 
         public HttpResponseMessage Get(string url)

@@ -151,13 +151,13 @@ namespace Tests
             var query = Query("Itr_Issue");
             query.EntityValues = new Dictionary<string, object> { { "ISSUEID", 1 }, { "PROJECTID", project[0] }, { "VERSIONID", 1 } };
             var versions = service.Call<GetRowSourceCompletedEventArgs>("GetRowSource", "VERSIONID", query).Result;
-            Assert.Equal(new object[] { project[1], project[2] }, versions.RowSourceData.Select(i => i.Value));
+            Assert.Equal(new object[] { int.MinValue, project[1], project[2] }, versions.RowSourceData.Select(i => i.Value));
             Assert.Equal("VERSIONID", versions.OwnerAttributeId);
 
             query.ChangedAttributeId = "PROJECTID";
             var result = service.Call<CalculateExpressionsCompletedEventArgs>("CalculateExpressions", query).Result;
             Assert.Null(result.Error);
-            Assert.Equal(new object[] { project[1], project[2] }, result.FilteredRowSources.Single(r => r.OwnerAttributeId == "VERSIONID").RowSourceData.Select(i => i.Value));
+            Assert.Equal(new object[] { int.MinValue, project[1], project[2] }, result.FilteredRowSources.Single(r => r.OwnerAttributeId == "VERSIONID").RowSourceData.Select(i => i.Value));
             Assert.Null(result.Entity.Single(p => p.Key.Id == "VERSIONID").Value);
             Assert.Equal(1, result.Entity.Single(p => p.Key.PrimaryKey).Value);
 

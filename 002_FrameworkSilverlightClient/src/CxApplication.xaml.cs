@@ -50,8 +50,9 @@ namespace Framework.Silverlight.Client
 				// but not handled. 
 				e.Handled = true;
 				// The report is queued on the dispatcher instead of running inside the exception
-				// handler.
-				Deployment.Current.Dispatcher.BeginInvoke(delegate { ReportErrorToDOM(e); });
+				// handler. CxExceptionHandler shows the validation message or the exception dialog;
+				// the browser reports it when no dialog can be shown (before the main page is up).
+				Deployment.Current.Dispatcher.BeginInvoke(delegate { try { new CxExceptionHandler().HandleException(e.ExceptionObject); } catch (Exception) { ReportErrorToDOM(e); } });
 			}
 		}
 

@@ -18,6 +18,12 @@ namespace Framework.Silverlight.Client
 
         public override void BeginLoadData()
         {
+            // The frame stack rebuilds a frame from its persistance info (CreateFrame) and reselects
+            // its section and tree item, so these are recorded here as InitFramePersist does for
+            // frames with data.
+            FramePersistanceInfo.FrameType = GetType();
+            FramePersistanceInfo.SectionId = CxAppContext.Instance.SelectedSectionId;
+            FramePersistanceInfo.TreeItem = CxAppContext.Instance.SelectedTreeNode;
             OnFrameDataLoded();
         }
 

@@ -93,8 +93,17 @@ namespace Framework.Silverlight.Client {
         public object CurrentItem { get; private set; }
         public int CurrentPosition { get; private set; }
 
+        /// <summary>
+        /// The DataGrid wraps the sort change of a header click in a defer cycle. The cycle does
+        /// nothing here: SortDescriptionsChanged already refreshes once per sort change.
+        /// </summary>
         public IDisposable DeferRefresh() {
-            throw new NotSupportedException();
+            return new CxDeferRefresh();
+        }
+
+        private class CxDeferRefresh : IDisposable {
+            public void Dispose() {
+            }
         }
 
         public Predicate<object> Filter { get; set; }

@@ -147,7 +147,10 @@ namespace Framework.Db
                     while (end < sql.Length && (char.IsLetterOrDigit(sql[end]) || sql[end] == '_'))
                         end++;
                     string name = sql.Substring(i + 1, end - i - 1);
-                    if (!names.Exists(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)))
+                    string known = names.Find(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
+                    if (known != null)
+                        name = known;
+                    else
                     {
                         var parameter = command.CreateParameter();
                         parameter.ParameterName = "@" + name;

@@ -54,11 +54,11 @@ namespace Framework.Entity
         }
 
         /// <summary>
-        /// Converts a value to the attribute's type; null and empty text give null.
+        /// Converts a value to the attribute's type; null, int.MinValue (the client's "no value") and empty text give null.
         /// </summary>
         public static object ConvertValue(CxAttributeMetadata attribute, object value)
         {
-            if (value == null || value is DBNull || (value is string && (string)value == "" && attribute.Type != "string" && attribute.Type != "longstring"))
+            if (value == null || value is DBNull || Equals(value, int.MinValue) || (value is string && (string)value == "" && attribute.Type != "string" && attribute.Type != "longstring"))
                 return null;
             switch (attribute.Type)
             {

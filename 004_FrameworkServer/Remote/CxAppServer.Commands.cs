@@ -78,26 +78,38 @@ namespace Framework.Remote
 
         /// <summary>
         /// Writes a chunk of a file at its place; the first chunk starts a new upload. The answer
-        /// carries the upload id and the SHA-1 of the chunk's bytes.
+        /// carries the upload id and the SHA-1 of the chunk's bytes, or the failure in UploadError.
         /// </summary>
         public CxUploadResponse Upload(CxUploadData uploadData, CxUploadParams uploadParams)
         {
             return Call((conn, user) =>
             {
-                Guid uploadId = uploadData.UploadId == Guid.Empty ? Guid.NewGuid() : uploadData.UploadId;
-                string file = Path.Combine(UploadFolder, uploadId.ToString());
-                if (uploadData.UploadId != Guid.Empty && !File.Exists(file))
-                    throw new ExException(string.Format("Upload '{0}' is not found.", uploadId));
-                Directory.CreateDirectory(UploadFolder);
-                var data = uploadData.Data ?? new byte[0];
-                using (var stream = new FileStream(file, FileMode.OpenOrCreate, FileAccess.Write))
+                try
                 {
-                    stream.Position = (long)uploadData.ChunkNumber * uploadParams.ChunkSize;
-                    stream.Write(data, 0, data.Length);
+                    return WriteChunk(uploadData, uploadParams);
                 }
-                using (var sha1 = SHA1.Create())
-                    return new CxUploadResponse { UploadId = uploadId, CheckSum = sha1.ComputeHash(data) };
+                catch (Exception ex)
+                {
+                    return new CxUploadResponse { UploadId = uploadData.UploadId, UploadError = CxExceptionDetails.FromException(ex) };
+                }
             });
+        }
+
+        protected CxUploadResponse WriteChunk(CxUploadData uploadData, CxUploadParams uploadParams)
+        {
+            Guid uploadId = uploadData.UploadId == Guid.Empty ? Guid.NewGuid() : uploadData.UploadId;
+            string file = Path.Combine(UploadFolder, uploadId.ToString());
+            if (uploadData.UploadId != Guid.Empty && !File.Exists(file))
+                throw new ExException(string.Format("Upload '{0}' is not found.", uploadId));
+            Directory.CreateDirectory(UploadFolder);
+            var data = uploadData.Data ?? new byte[0];
+            using (var stream = new FileStream(file, FileMode.OpenOrCreate, FileAccess.Write))
+            {
+                stream.Position = (long)uploadData.ChunkNumber * uploadParams.ChunkSize;
+                stream.Write(data, 0, data.Length);
+            }
+            using (var sha1 = SHA1.Create())
+                return new CxUploadResponse { UploadId = uploadId, CheckSum = sha1.ComputeHash(data) };
         }
     }
 }

@@ -23,10 +23,6 @@ namespace Framework.Remote
         /// Mark type of a recent item; the client shows no remove button for it.
         /// </summary>
         public const string RecentMarkType = "R";
-        /// <summary>
-        /// The history keeps this many of the user's newest recent items.
-        /// </summary>
-        public const int MaxRecentItems = 20;
 
         /// <summary>
         /// The user's bookmarks and recent items, newest first; the lists of added and removed marks are empty.
@@ -53,14 +49,6 @@ namespace Framework.Remote
             if (string.Equals(openMode, "New", StringComparison.OrdinalIgnoreCase) || string.Equals(openMode, "ChildNew", StringComparison.OrdinalIgnoreCase))
                 return;
             SaveMark(conn, user, RecentMarkType, entityUsage, primaryKeysValues, openMode);
-            var positions = new List<int>();
-            using (var reader = conn.ExecuteReader(
-                "select Position from Framework_EntityMarks where UserId = :UserId and MarkType = :MarkType order by Position desc", user.UserId, RecentMarkType))
-                while (reader.Read())
-                    positions.Add(Convert.ToInt32(reader[0]));
-            if (positions.Count > MaxRecentItems)
-                conn.ExecuteCommand("delete from Framework_EntityMarks where UserId = :UserId and MarkType = :MarkType and Position < :Position",
-                    user.UserId, RecentMarkType, positions[MaxRecentItems - 1]);
         }
 
         public CxModel AddToBookmarks(string entityUsageId, Dictionary<string, object> pkValues, string openMode)

@@ -176,12 +176,12 @@ namespace Framework.Remote
         }
 
         /// <summary>
-        /// The row source's items: its SQL's first column is the value, the second the text, a third the image id.
-        /// Its parameters take the given values by name.
+        /// The row source's items after an empty one (the value int.MinValue, which stands for none): its SQL's
+        /// first column is the value, the second the text, a third the image id. Its parameters take the given values by name.
         /// </summary>
         protected CxClientRowSource GetRowSource(CxDbConnection conn, string rowSourceId, string sql, IxValueProvider values)
         {
-            var items = new List<CxClientRowSourceItem>();
+            var items = new List<CxClientRowSourceItem> { new CxClientRowSourceItem { Text = string.Empty, Value = int.MinValue } };
             using (var reader = values == null ? conn.ExecuteReader(sql) : conn.ExecuteReader(sql, values))
                 while (reader.Read())
                     items.Add(new CxClientRowSourceItem
