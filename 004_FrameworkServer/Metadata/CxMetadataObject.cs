@@ -46,9 +46,17 @@ namespace Framework.Metadata
             }
         }
 
-        protected bool GetBool(string propertyName)
+        public bool GetBool(string propertyName)
         {
             return string.Equals(this[propertyName], "true", StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// The property's comma-separated values; empty when the metadata does not set it.
+        /// </summary>
+        public List<string> GetList(string propertyName)
+        {
+            return (this[propertyName] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(v => v.Trim()).ToList();
         }
 
         /// <summary>
@@ -64,7 +72,7 @@ namespace Framework.Metadata
                     continue;
                 var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
                 if (type == typeof(List<string>))
-                    property.SetValue(target, value.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(v => v.Trim()).ToList(), null);
+                    property.SetValue(target, GetList(property.Name), null);
                 else if (type == typeof(string) || type == typeof(bool) || type == typeof(int) || type == typeof(double))
                     property.SetValue(target, Convert.ChangeType(value, type, CultureInfo.InvariantCulture), null);
             }

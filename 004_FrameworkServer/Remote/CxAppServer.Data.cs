@@ -54,8 +54,8 @@ namespace Framework.Remote
         protected List<CxSortDescription> GetSort(CxEntityUsageMetadata entityUsage, List<CxSortDescription> sort)
         {
             if (sort == null || sort.Count == 0)
-                sort = (entityUsage["DefaultSort"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(id => new CxSortDescription { AttributeId = id.Trim(), Direction = NxListSortDirection.Ascending }).ToList();
+                sort = entityUsage.GetList("DefaultSort")
+                    .Select(id => new CxSortDescription { AttributeId = id, Direction = NxListSortDirection.Ascending }).ToList();
             return sort.Where(s => s.Direction != NxListSortDirection.None).Select(s => new CxSortDescription
             {
                 AttributeId = GetAttribute(entityUsage, s.AttributeId).Id,
@@ -235,7 +235,7 @@ namespace Framework.Remote
                 };
                 if (model.Data.Count > 0)
                 {
-                    AddRecentItem(conn, user, entityUsage, prms.PrimaryKeysValues, prms.OpenMode);
+                    SaveMark(conn, user, RecentMarkType, entityUsage, prms.PrimaryKeysValues, prms.OpenMode);
                     model.EntityMarks = GetEntityMarks(conn, user);
                 }
                 return model;
@@ -275,7 +275,7 @@ namespace Framework.Remote
         protected CxClientRowSource GetAttributeRowSource(CxDbConnection conn, CxAttributeMetadata attribute, Dictionary<string, object> entityValues)
         {
             var rowSourceMetadata = GetRowSourceMetadata(attribute["RowSourceId"]);
-            bool filtered = attribute["HasRowSourceFilter"] == "true";
+            bool filtered = attribute.GetBool("HasRowSourceFilter");
             var values = new CxHashtable();
             foreach (var pair in entityValues ?? new Dictionary<string, object>())
             {
@@ -311,7 +311,7 @@ namespace Framework.Remote
                     FilteredRowSources = new List<CxClientRowSource>(),
                     UnfilteredRowSources = new Dictionary<string, CxClientRowSource>()
                 };
-                foreach (var dependent in (changed["DependentAttributesIds"] ?? "").Split(',').Select(id => entityUsage.GetAttribute(id.Trim())).Where(a => a != null))
+                foreach (var dependent in changed.GetList("DependentAttributesIds").Select(entityUsage.GetAttribute).Where(a => a != null))
                 {
                     if (dependent["RowSourceId"] == null)
                         continue;

@@ -40,17 +40,6 @@ namespace Framework.Remote
             };
         }
 
-        /// <summary>
-        /// Records the entity opened by its primary key as the user's newest recent item; an entity
-        /// opened in a new mode is not recorded. Runs in the connection's transaction, if one is open.
-        /// </summary>
-        protected void AddRecentItem(CxDbConnection conn, CxUser user, CxEntityUsageMetadata entityUsage, IDictionary<string, object> primaryKeysValues, string openMode)
-        {
-            if (string.Equals(openMode, "New", StringComparison.OrdinalIgnoreCase) || string.Equals(openMode, "ChildNew", StringComparison.OrdinalIgnoreCase))
-                return;
-            SaveMark(conn, user, RecentMarkType, entityUsage, primaryKeysValues, openMode);
-        }
-
         public CxModel AddToBookmarks(string entityUsageId, Dictionary<string, object> pkValues, string openMode)
         {
             return Call((conn, user) =>
@@ -121,7 +110,7 @@ namespace Framework.Remote
             var keyValues = new XElement("k", entityUsage.PrimaryKeyAttributes.Select(a => new XAttribute(a.Id, ToText(entity[a.Id]))));
             string keyText = string.Join(", ", entityUsage.PrimaryKeyAttributes.Select(a => a.Id + "=" + ToText(entity[a.Id])));
             string name = !entity.ReadFromDb(conn) ? "" : string.Join(": ", entityUsage.Attributes
-                .Where(a => a["FormCaptionPart"] == "true" && entity[a.Id] != null).Select(a => ToText(entity[a.Id])));
+                .Where(a => a.GetBool("FormCaptionPart") && entity[a.Id] != null).Select(a => ToText(entity[a.Id])));
             if (name == "")
                 name = entityUsage["SingleCaption"] ?? entityUsage.Id;
             if (name.Length > 400)

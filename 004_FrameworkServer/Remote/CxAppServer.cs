@@ -142,7 +142,7 @@ namespace Framework.Remote
                     AssembliesData = new Dictionary<string, byte[]>(),
                     Frames = Holder.ObjectsOf("layout").Select(GetLayoutElement).ToList(),
                     Images = Holder.ObjectsOf("image").Select(i => i.CopyTo(new CxClientImageMetadata())).ToList(),
-                    StaticRowsources = Holder.ObjectsOf("row_source").Where(r => r["Static"] == "true").Select(r => GetRowSource(conn, r.Id, r["Sql"], null)).ToList(),
+                    StaticRowsources = Holder.ObjectsOf("row_source").Where(r => r.GetBool("Static")).Select(r => GetRowSource(conn, r.Id, r["Sql"], null)).ToList(),
                     ClientEntityMarks = GetEntityMarks(conn, user),
                     ApplicationValues = new Dictionary<string, object>
                     {
@@ -171,7 +171,7 @@ namespace Framework.Remote
                 RowSpan = 1,
                 ColumnSpan = 1,
                 Children = layout.Children.Count > 0 ? layout.Children.Select(GetLayoutElement).ToList()
-                    : layout["Reference"] == "true" ? new List<CxLayoutElement>() : null
+                    : layout.GetBool("Reference") ? new List<CxLayoutElement>() : null
             });
         }
 

@@ -35,7 +35,7 @@ namespace Framework.Remote
             if (string.IsNullOrEmpty(handlerClass))
                 throw new ExException(string.Format("Command '{0}' has no server handler.", commandData.Command.Id));
             var handler = (IxCommandHandler)Activator.CreateInstance(Type.GetType(handlerClass, true));
-            if (commandData.Command["IsHandlerBatch"] == "true")
+            if (commandData.Command.GetBool("IsHandlerBatch"))
                 handler.ExecuteBatch(this, commandData);
             else
                 handler.ExecuteCommand(this, commandData);
