@@ -96,6 +96,7 @@ namespace Tests
             Assert.Equal(new object[] { "alpha", "gamma" }, names(Filter("NAME", "NotLike", "bet")));
             Assert.Equal(new object[] { "beta", "gamma" }, names(Filter("NAME", "Between", "b", "h")));
             Assert.Equal(new object[] { "alpha", "beta", "gamma" }, names(Filter("NAME", "Between", "b", "")));
+            Assert.Equal(new object[] { "alpha", "beta", "gamma" }, names(Filter("PROJECTID", "Equal", int.MinValue)));
             Assert.Empty(names(Filter("DESCRIPTION", "IsNotNull")));
             Assert.Equal(3, names(Filter("ATTACHMENTNAME", "IsNull")).Count());
             var error = service.Call<GetEntityListCompletedEventArgs>("GetEntityList", Guid.NewGuid(), Query("Itr_Issue", Filter("NAME", "Sounds", "x"))).Result.Error;

@@ -117,7 +117,7 @@ namespace Framework.Remote
             foreach (var item in prms.FilterItems ?? new List<CxFilterItem>())
             {
                 var attribute = GetAttribute(entityUsage, item.Name);
-                var itemValues = (item.Values ?? new List<object>()).Select(v => v is string && (string)v == "" ? null : v).ToList();
+                var itemValues = (item.Values ?? new List<object>()).Select(v => v is string && (string)v == "" || v is int && (int)v == int.MinValue ? null : v).ToList();
                 object value1 = itemValues.Count > 0 ? itemValues[0] : null, value2 = itemValues.Count > 1 ? itemValues[1] : null;
                 string condition = ComposeFilterCondition(attribute, item.OperationAsString, value1, value2, user, v => parameter(attribute, v));
                 if (condition != null)
