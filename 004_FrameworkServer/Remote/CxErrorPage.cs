@@ -8,19 +8,19 @@ namespace Framework.Remote
     /// </summary>
     public class CxErrorPage : Page
     {
-        protected Exception Error
+        protected Exception AppStartError
         {
             get { return Context.Items[OnAppStartErrorsChecker.ErrorPageExceptionKey] as Exception; }
         }
 
         public string Message
         {
-            get { return Error != null ? Error.Message : string.Empty; }
+            get { return AppStartError != null ? AppStartError.Message : string.Empty; }
         }
 
         public string StackTrace
         {
-            get { return Error != null ? Error.ToString() : string.Empty; }
+            get { return AppStartError != null ? AppStartError.ToString() : string.Empty; }
         }
     }
 }
