@@ -47,6 +47,14 @@ namespace Tests
         public void Login1CreatesUniqueUsersWithRoleAndSignsIn()
         {
             string name = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var conn = CxWebClient.OpenDb())
+            using (var client = new CxWebClient())
+            {
+                object users = conn.ExecuteScalar("select count(*) from Framework_Users");
+                Assert.Equal(HttpStatusCode.OK, client.PostBack("Login1.aspx", "UserName", "", "btnLogin", "Sign in").StatusCode);
+                Assert.False(client.IsSignedIn);
+                Assert.Equal(users, conn.ExecuteScalar("select count(*) from Framework_Users"));
+            }
             using (var client = new CxWebClient())
             {
                 Assert.Equal(HttpStatusCode.Found, client.PostBack("Login1.aspx", "UserName", name, "btnLogin", "Sign in").StatusCode);

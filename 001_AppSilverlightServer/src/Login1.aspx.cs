@@ -23,6 +23,9 @@ namespace App.Silverlight.Server
 
         protected void btnLogin_Click(object sender, EventArgs e)
         {
+            Page.Validate();
+            if (!Page.IsValid)
+                return;
             try
             {
                 using (var conn = CxDbConnections.CreateEntityConnection())
@@ -39,9 +42,6 @@ namespace App.Silverlight.Server
                         AssignRole(conn, newUserId);
 
                         conn.Commit();
-                        Page.Validate();
-                        if (!Page.IsValid)
-                            return;
 
                         lblBadLogin.Visible = true;
                         Authenticate(uniqueLogin, "qwerty", true);
