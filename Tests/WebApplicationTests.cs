@@ -62,6 +62,8 @@ namespace Tests
             }
             using (var client = new CxWebClient())
             {
+                client.PostBack("Login.aspx", "UserName", name, "Password", "qwerty", "btnLogin", "Sign in");
+                Assert.False(client.IsSignedIn);
                 Assert.Equal(HttpStatusCode.Found, client.PostBack("Login1.aspx", "UserName", name, "btnLogin", "Sign in").StatusCode);
                 Assert.True(client.IsSignedIn);
             }

@@ -44,7 +44,10 @@ namespace App.Silverlight.Server
                     context.Response.ContentType = RESPONSE_CONTENT_TYPE;
                     context.Response.AppendHeader("Content-Disposition", "attachment; filename=\"" + RESPONSE_DEFAULT_CSV_FILE_NAME + "\"");
 
-                    string csvContent = context.Cache[context.Request.QueryString["streamId"]].ToString();
+                    object cachedContent = context.Cache[context.Request.QueryString["streamId"]];
+                    if (cachedContent == null)
+                        throw new ExException("The exported content is no longer available; export it again.");
+                    string csvContent = cachedContent.ToString();
 
                     context.Response.Write(csvContent);
                     context.Response.Flush();
@@ -80,83 +83,78 @@ namespace App.Silverlight.Server
 
                 context.Response.ContentType = RESPONSE_CONTENT_TYPE;
                 context.Response.AppendHeader("Content-Disposition", "attachment; filename=\"" + fileName + "\"");
-                try
+                using (var conn = CxDbConnections.CreateEntityConnection(entityUsage))
                 {
-                    using (var conn = CxDbConnections.CreateEntityConnection(entityUsage))
+                    StringBuilder pksString = new StringBuilder();
+                    var pkValues = new List<object>();
+                    pksString.Append(" where ");
+                    int i = 0;
+                    foreach (System.Collections.DictionaryEntry pk in PKs)
                     {
-                        StringBuilder pksString = new StringBuilder();
-                        var pkValues = new List<object>();
-                        pksString.Append(" where ");
-                        int i = 0;
-                        foreach (System.Collections.DictionaryEntry pk in PKs)
-                        {
-                            string pkName = pk.Key.ToString();
-                            if (!Regex.IsMatch(pkName, "^[A-Za-z_][A-Za-z0-9_]*$"))
-                                throw new ExException(string.Format("Invalid PK name '{0}'.", pkName));
+                        string pkName = pk.Key.ToString();
+                        if (!Regex.IsMatch(pkName, "^[A-Za-z_][A-Za-z0-9_]*$"))
+                            throw new ExException(string.Format("Invalid PK name '{0}'.", pkName));
 
-                            pksString.Append(pkName + " = :" + pkName);
+                        pksString.Append(pkName + " = :" + pkName);
 
-                            if (pk.Value is int)
+                        if (pk.Value is int || pk.Value is bool)
+                            pkValues.Add(pk.Value);
+                        else
+                            if (pk.Value is string)
                                 pkValues.Add(pk.Value);
                             else
-                                if (pk.Value is string)
-                                    pkValues.Add(pk.Value);
-                                else
-                                    throw new ExException(string.Format("Unsupported PK type '{0}'.", pk.Value.GetType().Name));
+                                throw new ExException(string.Format("Unsupported PK type '{0}'.", pk.Value.GetType().Name));
 
-                            if (i < PKs.Count - 1)
-                                pksString.Append(" and ");
+                        if (i < PKs.Count - 1)
+                            pksString.Append(" and ");
 
-                            i++;
-                        }
+                        i++;
+                    }
 
 
-                        using (var reader = conn.ExecuteReader("select " + attribute.Id + " from " + entityUsage.DbObject + pksString.ToString(), pkValues.ToArray()))
+                    using (var reader = conn.ExecuteReader("select " + attribute.Id + " from " + entityUsage.DbObject + pksString.ToString(), pkValues.ToArray()))
+                    {
+                        if (!reader.Read())
+                            throw new ExException("The record to download from was not found.");
+
+                        int bufferSize = 102400;
+                        var writer = new BinaryWriter(context.Response.OutputStream);
+                        var buffer = new byte[bufferSize];
+                        var fieldSize = reader.GetBytes(0, 0, null, 0, 0);
+
+                        context.Response.AppendHeader("Content-Length", fieldSize.ToString());
+
+                        long dataIndex = 0;
+                        while (dataIndex < fieldSize)
                         {
-                            reader.Read();
-
-                            int bufferSize = 102400;
-                            var writer = new BinaryWriter(context.Response.OutputStream);
-                            var buffer = new byte[bufferSize];
-                            var fieldSize = reader.GetBytes(0, 0, null, 0, 0);
-
-                            context.Response.AppendHeader("Content-Length: ", fieldSize.ToString());
-
-                            long dataIndex = 0;
-                            while (dataIndex < fieldSize)
+                            if (context.Response.IsClientConnected)
                             {
-                                if (context.Response.IsClientConnected)
+                                if (dataIndex + bufferSize > fieldSize)
                                 {
-                                    if (dataIndex + bufferSize > fieldSize)
-                                    {
-                                        buffer = new byte[fieldSize - dataIndex];
-                                    }
-
-                                    dataIndex +=
-                                        reader.GetBytes(
-                                            0,
-                                            dataIndex,
-                                            buffer,
-                                            0,
-                                            buffer.Length);
-
-                                    writer.Write(buffer);
-                                    writer.Flush();
-                                    context.Response.Flush();
+                                    buffer = new byte[fieldSize - dataIndex];
                                 }
-                                else
-                                {
-                                    break;
-                                }
+
+                                dataIndex +=
+                                    reader.GetBytes(
+                                        0,
+                                        dataIndex,
+                                        buffer,
+                                        0,
+                                        buffer.Length);
+
+                                writer.Write(buffer);
+                                writer.Flush();
+                                context.Response.Flush();
+                            }
+                            else
+                            {
+                                break;
                             }
                         }
                     }
                 }
-                finally
-                {
-                    context.Response.End();
-                    context.Response.Close();
-                }
+                context.Response.End();
+                context.Response.Close();
 
             }
         }

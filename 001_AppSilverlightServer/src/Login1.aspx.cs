@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Security.Cryptography;
 using Framework.Db;
 using Framework.Remote;
 using Framework.Utils;
@@ -32,19 +33,23 @@ namespace App.Silverlight.Server
                 {
                     var uniqueLogin =  string.Empty;
                     int newUserId = 0;
+                    var passwordBytes = new byte[16];
+                    using (var random = RandomNumberGenerator.Create())
+                        random.GetBytes(passwordBytes);
+                    var password = Convert.ToBase64String(passwordBytes);
                     try
                     {
                         conn.BeginTransaction();
 
                         uniqueLogin = GetUniqueLogin(conn, UserName.Value);
-                        newUserId = CreateUser(conn, uniqueLogin, UserName.Value);
+                        newUserId = CreateUser(conn, uniqueLogin, UserName.Value, password);
 
                         AssignRole(conn, newUserId);
 
                         conn.Commit();
 
                         lblBadLogin.Visible = true;
-                        Authenticate(uniqueLogin, "qwerty", true);
+                        Authenticate(uniqueLogin, password, true);
                     }
                     catch (Exception e1)
                     {
@@ -78,7 +83,7 @@ namespace App.Silverlight.Server
             return proposedLogin + '_' + Guid.NewGuid();//if we reach this line, something is wrong with database... just return a new guid as unique login
         }
 
-        private int CreateUser(CxDbConnection conn, string uniqueLogin, string proposedLogin)
+        private int CreateUser(CxDbConnection conn, string uniqueLogin, string proposedLogin, string password)
         {
             var newId = conn.GetNextId();
 
@@ -96,10 +101,10 @@ namespace App.Silverlight.Server
            (:UserId
            ,:UniqueLogin
            ,:ProposedLogin
-           ,'2FeO34RYzgb7xbt2pYxcpA=='
+           ,:Password
            ,0
            ,1)"
-          , newId, uniqueLogin, proposedLogin);
+          , newId, uniqueLogin, proposedLogin, HashPassword(password));
 
             return newId;
 

@@ -7,8 +7,8 @@ namespace App.Silverlight.Server
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            var errorMessageBase64 = Application["PingErrorMessage"].ToString();
-            var stackTraceBase64 = Application["PingErrorStaclTrace"].ToString();
+            var errorMessageBase64 = Convert.ToString(Application["PingErrorMessage"]);
+            var stackTraceBase64 = Convert.ToString(Application["PingErrorStaclTrace"]);
 
             Application.Remove("PingErrorMessage");
             Application.Remove("PingErrorStaclTrace");
