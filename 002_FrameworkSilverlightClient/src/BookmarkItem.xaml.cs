@@ -32,6 +32,7 @@ namespace Framework.Silverlight.Client
         {
 			iconBoard1.Stop();
 			btnRemove.Opacity = 0;
+			m_leaveButton = false;
         }
 
         private void btnRemove_MouseEnter(object sender, MouseEventArgs e)

@@ -271,8 +271,9 @@ namespace Framework.Silverlight.Client
                 if (item.Key == "APPLICATION$WORKSPACEAVAILABLEFORUSERTABLE")
                 {
                     this.ApplicationValues.Add(item.Key, XElement.Parse((string)item.Value));
-                    if (this.eWorkspaceListChanged != null)
-                        this.eWorkspaceListChanged(this, EventArgs.Empty);
+                    EventHandler lWorkspaceListChanged = this.eWorkspaceListChanged;
+                    if (lWorkspaceListChanged != null)
+                        lWorkspaceListChanged(this, EventArgs.Empty);
                     continue;
                 }
                 this.ApplicationValues.Add(item.Key, item.Value);

@@ -111,8 +111,10 @@ namespace Framework.Silverlight.Client
 		/// </summary>
 		public CxAttribute Clone()
 		{
-			// RowSource and its RowSourceData must be set here, or the copy below throws.
+			// Without a RowSource the clone has none either.
 			CxAttribute cxAttribute = new CxAttribute(AttributeMetadata);
+			if (RowSource == null)
+				return cxAttribute;
 			cxAttribute.RowSource = new CxClientRowSource();
 			cxAttribute.RowSource.ApplicationValues = RowSource.ApplicationValues;
 			cxAttribute.RowSource.Error             = RowSource.Error;

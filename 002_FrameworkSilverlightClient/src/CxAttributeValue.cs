@@ -104,11 +104,10 @@ namespace Framework.Silverlight.Client
                 // Setting an equal value is ignored: no validation, no change flag and no events.
                 if (this.IsDifferentValue(this.m_currentValue, value))
                 {
-                    // Validate checks the value still held, not the incoming one, so the new value
-                    // is only checked on a later Validate or AcceptChanges.
-                    if (this.ValidateBeforeChanging)
+                    // The incoming value is checked before it replaces the one held.
+                    if (this.ValidateBeforeChanging && this.m_Validator != null)
                     {
-                        this.Validate();
+                        this.m_Validator.Validate(this.AttributeMetadata, value);
                     }
 
                     this.m_currentValue = value;
@@ -214,7 +213,7 @@ namespace Framework.Silverlight.Client
             }
 
             // A non-attribute object is compared with the accepted value directly.
-            return this.m_value.Equals(obj);
+            return this.m_value != null && this.m_value.Equals(obj);
         }
 
         #endregion

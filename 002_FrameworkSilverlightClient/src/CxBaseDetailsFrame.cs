@@ -114,10 +114,10 @@ namespace Framework.Silverlight.Client
             CxBaseEntity entity = CurrentEntity;
             if (entity != null && entity.HasChanges && !entity.IsCommited || Data.IsNewEntity)
             {
-                // Changes are accepted locally before the command is sent, so HasChanges is false
-                // by the time the save handler runs.
+                // Changes are only validated here; they are accepted once the save succeeds, so a
+                // failed save keeps them.
                 if (entity != null)
-                    entity.AcceptChanges();  
+                    entity.Validate();  
                 CxCommandData cmdData = new CxCommandData()
                 {
                     Command = new CxCommand("SAVE", "SlSaveCommandHandler"),
@@ -226,7 +226,7 @@ namespace Framework.Silverlight.Client
             }
 
             if (EntityUsage != null && !string.IsNullOrEmpty(EntityUsage.EntityMetadata.PluralCaption))
-                title = title + " " + EntityUsage.EntityMetadata.SingleCaption;
+                title = title + EntityUsage.EntityMetadata.SingleCaption;
             else
                 return string.Empty;
 

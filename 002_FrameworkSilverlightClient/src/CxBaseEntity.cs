@@ -13,10 +13,10 @@ namespace Framework.Silverlight.Client
     public class CxBaseEntity : IxDataObject, IDisposable, IxValueProvider, INotifyPropertyChanged
     {
         /// <summary>
-        /// Keys are used exactly as AttributeId arrives, but GetDynamicProperty looks them up
-        /// upper-cased, so lookups by id only find attributes whose id is already upper case.
+        /// Keys are used as AttributeId arrives and compared without regard to case, so the
+        /// upper-cased lookups of GetDynamicProperty find attributes whatever the case of their id.
         /// </summary>
-        private readonly Dictionary<string, CxAttributeValue> m_Attributes = new Dictionary<string, CxAttributeValue>();
+        private readonly Dictionary<string, CxAttributeValue> m_Attributes = new Dictionary<string, CxAttributeValue>(StringComparer.OrdinalIgnoreCase);
         /// <summary>
         /// Keys are upper-cased on insert; ComparePk looks keys up without upper-casing, so callers
         /// must pass upper-case ids.
@@ -72,7 +72,7 @@ namespace Framework.Silverlight.Client
         /// Validates every attribute in turn; any exception thrown by one attribute stops the loop
         /// for the rest.
         /// </summary>
-        protected virtual void Validate()
+        public virtual void Validate()
         {
             foreach (CxAttributeValue value in m_Attributes.Values)
             {
@@ -128,7 +128,8 @@ namespace Framework.Silverlight.Client
             // filtered sources are applied afterwards, so they win when both match.
             foreach (CxAttributeValue attributeValue in m_Attributes.Values)
             {
-                if (unfilteredRowSources.ContainsKey(attributeValue.AttributeMetadata.RowSourceId)
+                if (!string.IsNullOrEmpty(attributeValue.AttributeMetadata.RowSourceId)
+                    && unfilteredRowSources.ContainsKey(attributeValue.AttributeMetadata.RowSourceId)
                     && !attributeValue.AttributeMetadata.HasRowSourceFilter)
                 {
                     attributeValue.RowSource = unfilteredRowSources[attributeValue.AttributeMetadata.RowSourceId];
@@ -232,8 +233,11 @@ namespace Framework.Silverlight.Client
             {
                 item.RejectChanges();
             }
-            // Drops pending uploads without closing their streams; only Dispose and replacement in
-            // AddStreamToUpload close them.
+            // Pending uploads are dropped and their streams closed.
+            foreach (KeyValuePair<string, CxFileToUpload> pair in m_WaitingToUpload)
+            {
+                pair.Value.Stream.Close();
+            }
             m_WaitingToUpload.Clear();
             m_ChangesCounter = 0;
         }
@@ -433,8 +437,7 @@ namespace Framework.Silverlight.Client
                 m_WaitingToUpload[attributeId] = new CxFileToUpload { Stream = stream, FileName = fileName };
             }
 
-            // The lookup is not upper-cased like GetDynamicProperty; the id must match the
-            // registered key exactly, or this throws after the stream is already queued.
+            // An id that names no attribute throws after the stream is already queued.
             CxAttributeValue attrValue = m_Attributes[attributeId];
             Client.AppServer.CxClientAttributeMetadata attr = attrValue.AttributeMetadata;
             //Set blob filename attribute if defined

@@ -302,6 +302,10 @@ namespace Framework.Silverlight.Client
         /// <param name="contextId">Context Id.</param>
         private void GetEntityMetadataCompleted(CxClientEntityMetadata metadata, Guid contextId)
         {
+            // Without metadata there is nothing to load, and the frame stays as it is.
+            if (metadata == null)
+                return;
+
             // To save EntityUsages
             if (m_Context.EntityUsages[metadata.Id] == null)
             {
@@ -313,7 +317,11 @@ namespace Framework.Silverlight.Client
 
             m_EntityUsage = m_Context.EntityUsages[metadata.Id];
             // The edit controller and command controller are rebuilt on every refresh; the old
-            // ones are overwritten here without being disposed.
+            // ones are disposed first.
+            if (m_CommandsController != null)
+                m_CommandsController.Dispose();
+            if (m_EditController != null)
+                m_EditController.Dispose();
             m_EditController = CxEditController.Create(m_EntityUsage, this);
 
             m_CommandsController = new CxCommandController(metadata.Commands, m_EditController, this);
@@ -451,6 +459,10 @@ namespace Framework.Silverlight.Client
             if (m_IsDisposed)
                 return;
 
+            // The list of an earlier load no longer drives recalculation.
+            if (Data != null)
+                Data.DependencyAttributeChanged -= Data_DependencyAttributeChanged;
+
             FilterEntity.WasApplied = true;
             TotalDataRecordAmount = model.TotalDataRecordAmount;
             // Errors, a null data list and an empty list all end in the same state: an empty,
@@ -533,6 +545,10 @@ namespace Framework.Silverlight.Client
 
         protected virtual void RefreshDependentData(CxExpressionResult exprResult)
         {
+            // A result that arrives after the frame was closed is dropped.
+            if (m_IsDisposed)
+                return;
+
             CxBaseFrame currentFrame = this;
             try
             {

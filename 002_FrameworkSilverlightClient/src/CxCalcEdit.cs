@@ -37,12 +37,12 @@ namespace Framework.Silverlight.Client
         protected override FrameworkElement CreateEditControl(CxAttribute attribute, Binding binding)
         {
             CxNumericUpDown controlCreator = new CxNumericUpDown();
-            // Always two decimal places. The casts to double need MinValue and MaxValue to be
-            // non-null, or they throw.
+            // Always two decimal places. Without a MinValue or MaxValue in the metadata the range
+            // is not limited on that side.
             controlCreator.internalUpDown.DecimalPlaces = 2;
             controlCreator.internalUpDown.IsEnabled = !attribute.AttributeMetadata.ReadOnly;
-            controlCreator.internalUpDown.Minimum = (double)attribute.AttributeMetadata.MinValue;
-            controlCreator.internalUpDown.Maximum = (double)attribute.AttributeMetadata.MaxValue;
+            controlCreator.internalUpDown.Minimum = attribute.AttributeMetadata.MinValue ?? double.MinValue;
+            controlCreator.internalUpDown.Maximum = attribute.AttributeMetadata.MaxValue ?? double.MaxValue;
             controlCreator.internalUpDown.SetBinding(NumericUpDown.ValueProperty, binding);
 
             // The first path segment is the dynamic property name, e.g. "Price.Value" gives

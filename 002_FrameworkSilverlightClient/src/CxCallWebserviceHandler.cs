@@ -105,15 +105,15 @@ namespace Framework.Silverlight.Client
 
                                 m_Context.SaveAppValues(appValues);
                             }
-
-                            // Reads Result again and casts it to ResultDataType, so that type must
-                            // match the generated Result type.
-                            ResultDataType res2 = (ResultDataType)e.GetType().GetProperty("Result").GetValue(e, null);
-                            // The result handler runs before Detach, which clears it; a second
-                            // completion would find it null.
-                            m_ResultHandler(res2, m_ContextId);
-                            Detach(m_ContextId);
                         }
+
+                        // Reads Result again and casts it to ResultDataType, so that type must
+                        // match the generated Result type. A null Result reaches the handler too.
+                        ResultDataType res2 = (ResultDataType)e.GetType().GetProperty("Result").GetValue(e, null);
+                        // The result handler runs before Detach, which clears it; a second
+                        // completion would find it null.
+                        m_ResultHandler(res2, m_ContextId);
+                        Detach(m_ContextId);
                     }
                 }
                 catch (Exception)

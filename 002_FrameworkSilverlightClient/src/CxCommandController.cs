@@ -173,6 +173,9 @@ namespace Framework.Silverlight.Client
                 DoBeforeCommand(commandData);
             else
             {
+                // Cleared before execution so the next command asks for confirmation again, even
+                // when this one throws.
+                m_ConfirmHandled = false;
                 // Multiple mode is used only when more than one entity is selected; with one, the
                 // single-entity path runs.
                 commandData.IsMultiple = commandData.Command.IsEntityInstanceRequired && commandData.Command.IsMultiple && commandData.SelectedEntities.Count > 1;
@@ -196,14 +199,17 @@ namespace Framework.Silverlight.Client
                 {
                     if (commandData.IsMultiple)
                     {
+                        CxBaseEntity currentEntity = commandData.CurrentEntity;
                         for (int i = 0; i < commandData.SelectedEntities.Count; i++)
                         {
-                            // The handler runs once per selected entity, each time with the same
-                            // shared command data.
+                            // The handler runs once per selected entity, with that entity as the
+                            // current one; the server step gets the frame's current entity back.
                             CxCommand cmd = commandData.SelectedEntities[i].GetCommand(commandData.Command.Id);
                             IxCommandHandler commandHandler = CreateCommandHandler(commandData.Command);
+                            commandData.CurrentEntity = commandData.SelectedEntities[i];
                             commandHandler.ExecuteCommand(this, commandData);
                         }
+                        commandData.CurrentEntity = currentEntity;
                         DoAfterCommand(commandData);
                         ExecuteOnServer(commandData);
                     }
@@ -215,8 +221,6 @@ namespace Framework.Silverlight.Client
                         ExecuteOnServer(commandData);
                     }
                 }
-                // Cleared after execution so the next command asks for confirmation again.
-                m_ConfirmHandled = false;
             }
         }
 

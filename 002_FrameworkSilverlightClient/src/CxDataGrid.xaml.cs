@@ -92,6 +92,10 @@ namespace Framework.Silverlight.Client
     {
       get { return dataGrid.ItemsSource; }
       set { 
+          // The entities of the previous source are let go before the new one is set.
+          if (dataGrid.ItemsSource != null)
+              foreach (CxBaseEntity entity in dataGrid.ItemsSource)
+                  entity.StatePropertyChanged -= entity_StatePropertyChanged;
           dataGrid.ItemsSource = value;
           InitCommandPanel();
           var source = value as IList;
@@ -111,7 +115,7 @@ namespace Framework.Silverlight.Client
         Frame.CommandController != null && Frame.CommandController.Commands != null)
       {
         // Every entity in the source must be a CxBaseEntity or the cast throws. Handlers are added
-        // on each assignment and removed only in Dispose.
+        // on each assignment and removed when the source is replaced or in Dispose.
         foreach (CxBaseEntity entity in dataGrid.ItemsSource)
         {
           entity.StatePropertyChanged += new EventHandler(entity_StatePropertyChanged);

@@ -71,7 +71,7 @@ namespace Framework.Silverlight.Client
             // CxExceptionDialog, so errors are never blocked by an ordinary dialog.
             if (dialog is CxExceptionDialog && this.DialogLoaded)
             {
-                if (!this.LoadedDialogType.IsSubclassOf(typeof(CxExceptionDialog)))
+                if (!typeof(CxExceptionDialog).IsAssignableFrom(this.LoadedDialogType))
                     this.UnloadDialog();
             }
 
@@ -102,12 +102,16 @@ namespace Framework.Silverlight.Client
         {
             if (DialogLoaded)
             {
-                // This path skips ShowAllFrames and never attaches LayoutUpdated to the new
-                // dialog, so it is not recentred on its own layout changes.
+                // The frames stay hidden while one dialog replaces another.
                 m_dialog.LayoutUpdated -= new EventHandler(m_dialog_LayoutUpdated);
                 OnUnloadDialog();
             }
+            else
+                HtmlPage.Window.Invoke("HideAllFrames");
+            dialog.LayoutUpdated += new EventHandler(m_dialog_LayoutUpdated);
             OnLoadDialog(dialog);
+            if (this.PopupDialogLoaded != null)
+                this.PopupDialogLoaded(this, EventArgs.Empty);
         }
 
         protected virtual void OnLoadDialog(CxDialog dialog)

@@ -40,11 +40,11 @@ namespace Framework.Silverlight.Client
                 Height = 24
             };
 
-            // For a non-nullable attribute whose first row-source item has a non-null value, that
-            // first item is dropped from a cloned attribute; the shared attribute's row source
-            // stays untouched.
+            // For a non-nullable attribute whose first row-source item is the empty one (null, an
+            // empty string or int.MinValue), that first item is dropped from a cloned attribute;
+            // the shared attribute's row source stays untouched.
             if (!attribute.AttributeMetadata.Nullable && attribute.RowSource != null && attribute.RowSource.RowSourceData.Count > 0 &&
-                (attribute.RowSource.RowSourceData[0].Value != null ||
+                (attribute.RowSource.RowSourceData[0].Value == null || attribute.RowSource.RowSourceData[0].Value.Equals(int.MinValue) ||
                  (attribute.RowSource.RowSourceData[0].Value is string && string.IsNullOrEmpty((string)attribute.RowSource.RowSourceData[0].Value))))
             {
                 // Work on a clone so removing an item does not change row-source data seen by

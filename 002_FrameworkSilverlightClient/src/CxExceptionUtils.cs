@@ -33,8 +33,8 @@ namespace Framework.Silverlight.Client
 
         /// <summary>
         /// Walks the chain from the outermost exception inward, one "Message/Type/trace" block per
-        /// level. For ExWebServiceException, the server details replace the local message, type and
-        /// trace, and their own inner chain is expanded into the trace.
+        /// level. For ExWebServiceException with server details, they replace the local message,
+        /// type and trace, and their own inner chain is expanded into the trace.
         /// </summary>
         public static string GetExceptionFullStackTrace(Exception e)
 		{
@@ -45,7 +45,7 @@ namespace Framework.Silverlight.Client
 				string stackTrace = ex.StackTrace;
 				string message = ex.Message;
 				string type = ex.GetType().FullName;
-				if(ex is ExWebServiceException)
+				if(ex is ExWebServiceException && (ex as ExWebServiceException).ErrorContainer != null)
 				{
 					CxExceptionDetails details = (ex as ExWebServiceException).ErrorContainer;
 					stackTrace = GetStackTraceFromErrorContainer(details);

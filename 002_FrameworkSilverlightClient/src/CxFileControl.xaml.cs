@@ -54,6 +54,8 @@ namespace Framework.Silverlight.Client
                     CxBaseEntity entity = (CxBaseEntity) this.DataContext;
                     entity.AddStreamToUpload(stream, this.Attribute.AttributeMetadata.Id, dlg.File.Name);
                 }
+                else
+                    stream.Close();
             }
         }
 

@@ -120,6 +120,8 @@ namespace Framework.Silverlight.Client {
             m_Entity = DataContext as CxBaseEntity;
             if (m_Entity != null) {
                 CxAttributeValue val = m_Entity.GetDynamicProperty(m_Attribute.AttributeMetadata.Id);
+                // Subscribed once however often the control loads.
+                val.RowSourceChanged -= new System.EventHandler(attributeValue_RowSourceChanged);
                 val.RowSourceChanged += new System.EventHandler(attributeValue_RowSourceChanged);
                 // A filtered row source not yet on the entity is fetched with every attribute
                 // value of the entity; the list is filled when the reply arrives.

@@ -111,9 +111,11 @@ namespace Framework.Silverlight.Client {
                 InsertControl(control, i);
 
                 CxFilterComboBox ctrlCombo = control as CxFilterComboBox;
-                // Combo editors are given Value1 explicitly, including the second editor.
-                if (ctrlCombo != null && !IsValueEmpty(m_filterItem.Value1)) {
-                    ctrlCombo.SelectedValue = m_filterItem.Value1;
+                // Combo editors are given their own value explicitly: Value1 to the first editor,
+                // Value2 to the second.
+                object value = i == 0 ? m_filterItem.Value1 : m_filterItem.Value2;
+                if (ctrlCombo != null && !IsValueEmpty(value)) {
+                    ctrlCombo.SelectedValue = value;
                 }
             }
         }

@@ -94,7 +94,8 @@ namespace Framework.Silverlight.Client
                         FrameworkElement newFrame = nestedBuilder.GetUiElement(newElement, entityUsage, entity, openMode);
                         SetRowAndColumn(newFrame, element);
                         CxBaseFrame frame = newFrame as CxBaseFrame;
-                        if (frame != null)
+                        // The nested frame builder has already listed a frame it created.
+                        if (frame != null && !m_rootFrame.ChilfFames.Contains(frame))
                             m_rootFrame.ChilfFames.Add(frame);
 
                         return newFrame;
@@ -108,7 +109,7 @@ namespace Framework.Silverlight.Client
                         FrameworkElement uiControl = nestedBuilder.GetUiElement(childElement, entityUsage, entity, openMode);
 
                         CxBaseFrame frame = uiControl as CxBaseFrame;
-                        if (frame != null)
+                        if (frame != null && !m_rootFrame.ChilfFames.Contains(frame))
                             m_rootFrame.ChilfFames.Add(frame);
 
                         grid.Children.Add(uiControl);

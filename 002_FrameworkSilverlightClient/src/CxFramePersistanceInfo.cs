@@ -238,9 +238,9 @@ namespace Framework.Silverlight.Client
 
             foreach (KeyValuePair<string, object> pair in m_QueryParams.JoinValues)
             {
-                // Join and where values use Equals rather than CxUtils.Compare, so a null value
-                // here throws, and values that differ only in boxed type are unequal.
-                if (!pair.Value.Equals(toCompare.QueryParams.JoinValues[pair.Key]))
+                // Join and where values use Equals rather than CxUtils.Compare: two nulls are
+                // equal, and values that differ only in boxed type are unequal.
+                if (!object.Equals(pair.Value, toCompare.QueryParams.JoinValues[pair.Key]))
                     return false;
             }
 
@@ -255,7 +255,7 @@ namespace Framework.Silverlight.Client
 
             foreach (KeyValuePair<string, object> pair in m_QueryParams.WhereValues)
             {
-                if (!pair.Value.Equals(toCompare.QueryParams.WhereValues[pair.Key]))
+                if (!object.Equals(pair.Value, toCompare.QueryParams.WhereValues[pair.Key]))
                     return false;
             }
 

@@ -19,6 +19,10 @@ namespace Framework.Silverlight.Client
 		public CxGridDetailFrame()
 		{
 			m_Tabs.Visibility = Visibility.Collapsed;
+			// The detail tabs take a row of their own below the grid.
+			LayoutRoot.RowDefinitions.Add(new RowDefinition());
+			m_Tabs.SetValue(Grid.RowProperty, 3);
+			LayoutRoot.Children.Add(m_Tabs);
 		}
 		#endregion
 
@@ -33,7 +37,8 @@ namespace Framework.Silverlight.Client
 		{
 			base.OnEntityUsageMetadataCompleted();
 			// One child grid frame per child entity, keyed to the current row's primary key
-			// values; a null current row fails on the key lookup.
+			// values; a null current row fails on the key lookup. Each is shown on a tab of its own.
+			m_Tabs.Items.Clear();
 			foreach (CxClientEntityMetadata item in EntityUsage.EntityMetadata.ChildEntities)
 			{
 				CxGridFrame frame = new CxGridFrame();
@@ -51,6 +56,8 @@ namespace Framework.Silverlight.Client
 					}
 				}
 				frame.InitFrame(_frameData);
+				m_Tabs.Items.Add(new TabItem { Header = item.PluralCaption, Content = frame });
+				m_Tabs.Visibility = Visibility.Visible;
 			}
 		}
 

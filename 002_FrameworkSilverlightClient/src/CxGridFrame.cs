@@ -528,7 +528,7 @@ namespace Framework.Silverlight.Client
             if (CurrentEntity != null && CurrentEntity.HasChanges && !CurrentEntity.IsCommited || Data.IsNewEntity)
             {
             	if (CurrentEntity != null)
-            		CurrentEntity.AcceptChanges();
+            		CurrentEntity.Validate();
                 CxCommandData data = new CxCommandData()
                 {
                     Command = new CxCommand("SAVE"),
@@ -540,10 +540,6 @@ namespace Framework.Silverlight.Client
                 data.SelectedEntities.AddRange(SelectedEntities);
                 this.CommandController.HandleCommand(data);
 
-            }
-            else
-            {
-                base.OnSaveData();
             }
             
         }

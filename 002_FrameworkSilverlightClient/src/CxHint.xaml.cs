@@ -43,6 +43,7 @@ namespace Framework.Silverlight.Client
         /// </summary>
         void m_HintBorder_MouseEnter(object sender, MouseEventArgs e)
         {
+            showHintTimer.Stop();
             if (m_HintBorder.Parent == null)
                 CxAppContext.Instance.HintsCanvas.Children.Add(m_HintBorder);
         }
@@ -165,11 +166,14 @@ namespace Framework.Silverlight.Client
 
 
         /// <summary>
-        /// Unsubscribes from the target and the border so neither keeps this hint alive; the hint
-        /// is unusable afterwards.
+        /// Stops both timers, takes the border off the hints canvas and unsubscribes from the
+        /// target and the border so neither keeps this hint alive; the hint is unusable afterwards.
         /// </summary>
         public void Dispose()
         {
+            beforShowTimer.Stop();
+            showHintTimer.Stop();
+            CxAppContext.Instance.HintsCanvas.Children.Remove(m_HintBorder);
             if (m_TargetUiElement != null)
             {
                 m_TargetUiElement.MouseEnter -= new MouseEventHandler(TargetUiElementMouseEnter);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
@@ -153,8 +154,8 @@ namespace Framework.Silverlight.Client
 
         private void SetSize()
         {
-            m_IFrame.SetStyleAttribute("height", this.ActualHeight + "px");
-            m_IFrame.SetStyleAttribute("width", this.ActualWidth + "px");
+            m_IFrame.SetStyleAttribute("height", this.ActualHeight.ToString(CultureInfo.InvariantCulture) + "px");
+            m_IFrame.SetStyleAttribute("width", this.ActualWidth.ToString(CultureInfo.InvariantCulture) + "px");
         }
 
         private void SetLocation()
@@ -169,8 +170,8 @@ namespace Framework.Silverlight.Client
             catch
             {
             }
-            m_IFrame.SetStyleAttribute("left", p.X + "px");
-            m_IFrame.SetStyleAttribute("top", p.Y + "px");
+            m_IFrame.SetStyleAttribute("left", p.X.ToString(CultureInfo.InvariantCulture) + "px");
+            m_IFrame.SetStyleAttribute("top", p.Y.ToString(CultureInfo.InvariantCulture) + "px");
         }
 
         private void BringFrameToFront()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using Framework.Silverlight.Client.AppServer;
@@ -103,9 +104,9 @@ namespace Framework.Silverlight.Client {
                 }
 
                 try {
-                    // Parsed with the current culture; any other text throws and names the bad
-                    // entry.
-                    ret.Add(Convert.ToDouble(trimmedSize));
+                    // Parsed with the invariant culture, as the metadata writes it; any other text
+                    // throws and names the bad entry.
+                    ret.Add(Convert.ToDouble(trimmedSize, CultureInfo.InvariantCulture));
                 } catch (Exception ex) {
                     throw new ExApplicationException(ex, "Invalid parameter in string of columns size definitions: '{0}'", trimmedSize);
                 }

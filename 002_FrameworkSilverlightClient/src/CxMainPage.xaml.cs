@@ -1015,6 +1015,8 @@ namespace Framework.Silverlight.Client
                 using (var stream = new MemoryStream())
                 {
                     stream.Write(kvp.Value, 0, kvp.Value.Length);
+                    // Loaded from its start, not from where the write ended.
+                    stream.Position = 0;
                     var part = new AssemblyPart();
                     var asm = part.Load(stream);
                     CxAppContext.Instance.Assemblies.Add(kvp.Key, asm);

@@ -35,10 +35,13 @@ namespace Framework.Silverlight.Client {
         private NxMessageBoxIcon m_icon;
 
         /// <summary>
-        /// Values with no case here leave the current image unchanged.
+        /// None clears the image; values with no case here leave the current image unchanged.
         /// </summary>
         private void InitImageByType(NxMessageBoxIcon imgType) {
             switch (imgType) {
+            case NxMessageBoxIcon.None:
+                m_img.Source = null;
+                break;
             case NxMessageBoxIcon.Error:
                 m_img.Source = ((Image)Resources["error_icon"]).Source;
                 break;

@@ -122,7 +122,7 @@ namespace Framework.Silverlight.Client
                 (openMode == NxOpenMode.Edit ||
                  openMode == NxOpenMode.New ||
                  openMode == NxOpenMode.ChildEdit ||
-                 openMode == NxOpenMode.ChildView))
+                 openMode == NxOpenMode.ChildNew))
             {
                 return true;
             }
@@ -130,8 +130,7 @@ namespace Framework.Silverlight.Client
         }
 
         /// <summary>
-        /// ChildNew counts as editing here, but it does not mark labels as required in
-        /// IsLabelRequired.
+        /// The same modes in which IsLabelRequired marks labels as required.
         /// </summary>
         private bool IsEditMode(NxOpenMode openMode)
         {

@@ -8,7 +8,17 @@ namespace Framework.Silverlight.Client
 {
 	public partial class CxPasswordBox : UserControl
 	{
-		public static readonly DependencyProperty PasswordProperty = DependencyProperty.Register("Password", typeof(string), typeof(CxPasswordBox), null);
+		public static readonly DependencyProperty PasswordProperty = DependencyProperty.Register("Password", typeof(string), typeof(CxPasswordBox), new PropertyMetadata(OnPasswordPropertyChanged));
+
+		/// <summary>
+		/// A value set on the dependency property, by a binding too, is shown in the inner box.
+		/// </summary>
+		private static void OnPasswordPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+		{
+			CxPasswordBox box = (CxPasswordBox)d;
+			if (box.pbMain.Password != Convert.ToString(e.NewValue))
+				box.pbMain.Password = Convert.ToString(e.NewValue);
+		}
 
 
 		public string DinamicPropertyName { get; set; }

@@ -13,10 +13,12 @@ namespace Framework.Silverlight.Client
         public override object PrepareControlForEdit(CxAttribute attribute, FrameworkElement editingElement,
             RoutedEventArgs editingEventArgs)
         {
-            // Any element that is not a PasswordBox starts with an empty value.
-            PasswordBox pb = editingElement as PasswordBox;
-            if (pb == null)
+            // Any element that is not the CxPasswordBox made by CreateEditControl starts with an
+            // empty value.
+            CxPasswordBox passwordBox = editingElement as CxPasswordBox;
+            if (passwordBox == null)
                 return string.Empty;
+            PasswordBox pb = passwordBox.pbMain;
 
             // The whole password is selected so that typing replaces it.
             pb.SelectAll();

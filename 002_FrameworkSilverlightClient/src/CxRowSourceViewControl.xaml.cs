@@ -22,10 +22,13 @@ namespace Framework.Silverlight.Client
 
 		private void SelectRsItemByValue(object selectedValue)
 		{
+			// The previous text and image go first, so a value that matches no item shows none.
+			rsText.Text = "";
+			rsGridText.Text = "";
+			rsImage.Source = null;
 			foreach (CxClientRowSourceItem item in m_Attribute.RowSource.RowSourceData)
 			{
-				// A null value clears the texts but still runs the loop, leaving any previous
-				// image in place.
+				// A null value clears the texts but still runs the loop.
 				if (selectedValue == null)
 				{
 					rsText.Text = "";

@@ -68,6 +68,9 @@ namespace Framework.Silverlight.Client
                 
                 Stream uploadedStream = file.Value.Stream;
                 Guid fileId = m_Uploader.Upload(uploadedStream, entity.EntityUsage.EntityMetadata.Id, file.Key);
+                // Cancel stops the remaining files too.
+                if (m_Uploader.IsStoped)
+                    break;
 
                 // Guid.Empty means the file was not stored. Its property keeps its value and its
                 // name is left out of the report.

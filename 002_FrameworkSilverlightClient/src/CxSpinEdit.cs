@@ -43,9 +43,9 @@ namespace Framework.Silverlight.Client
         {
             // DecimalPlaces 0 shows whole numbers only, though the bound value is a double.
             var control = new NumericUpDown { DecimalPlaces = 0, IsEnabled = !attribute.AttributeMetadata.ReadOnly };
-            // The casts throw if MinValue or MaxValue is null or not convertible to double.
-            control.Minimum = (double)attribute.AttributeMetadata.MinValue;
-            control.Maximum = (double)attribute.AttributeMetadata.MaxValue;
+            // Without a MinValue or MaxValue in the metadata the range is not limited on that side.
+            control.Minimum = attribute.AttributeMetadata.MinValue ?? double.MinValue;
+            control.Maximum = attribute.AttributeMetadata.MaxValue ?? double.MaxValue;
             
 
             control.SetBinding(UpDownBase<double>.ValueProperty, binding);

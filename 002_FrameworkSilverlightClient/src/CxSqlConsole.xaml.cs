@@ -22,6 +22,7 @@ namespace Framework.Silverlight.Client
         {
             pnlResult.Children.Clear();
             resultGrid.Children.Clear();
+            resultGrid.RowDefinitions.Clear();
             // The SQL text is the only argument; results come back asynchronously through
             // GetQueryResultCompleted.
             CxF1Handler handler = new CxF1Handler(GetQueryResultCompleted);

@@ -55,8 +55,8 @@ namespace Framework.Silverlight.Client
     }
 
     /// <summary>
-    /// After a removal the first remaining item is visually selected, but selectedItem and the
-    /// event are not updated.
+    /// When the selected item is removed, the first remaining item becomes the selected one,
+    /// with selectedItem and the event updated; another item's removal keeps the selection.
     /// </summary>
     protected virtual void OnRemoveItems(IList itemsToRemove)
     {
@@ -67,7 +67,7 @@ namespace Framework.Silverlight.Client
         pnlItems.Children.Remove(i);
       }
 
-      if (m_items.Count > 0) { m_items[0].SelectItem(); }
+      if (m_items.Count > 0 && !m_items.Contains(selectedItem)) { SelectedItem = m_items[0]; }
 
     }
 

@@ -94,7 +94,7 @@ namespace Framework.Silverlight.Client
             if (string.IsNullOrEmpty(frameMetadata.FrameClassId))
                 return new CxAutoLayoutFrame() { Layout = frameMetadata };
 
-            if (!CxAppContext.Instance.ClassesMetadata.ContainsKey(frameMetadata.FrameClassId))
+            if (!CxAppContext.Instance.ClassesMetadata.ContainsKey(frameMetadata.FrameClassId.ToUpper()))
                 throw new ExApplicationException(
                     "The class with Id '{0}' is not defined in metadata.", frameMetadata.FrameClassId);
 

@@ -110,7 +110,7 @@ namespace Framework.Silverlight.Client
 				}
 
 				// значение положения файла в байтах после выгрузки чанка
-				long writeEndPosition = ChunkSize * chunkNum;
+				long writeEndPosition = Math.Min(ChunkSize * (long)(chunkNum + 1), stream.Length);
 
 				// Integer division runs before Floor. For example, 102400 * 100 / 256000 gives 40.
 				double percent = Math.Floor((double)(writeEndPosition * 100 / (stream.Length > 0 ? stream.Length : 1)));

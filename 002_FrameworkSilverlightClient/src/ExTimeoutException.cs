@@ -20,7 +20,7 @@ namespace Framework.Silverlight.Client
 		/// <param name="message">The message.</param>
 		/// <param name="args">The args.</param>
 		public ExTimeoutException(string message, params Object[] args)
-			: base(string.Format(message, args))
+			: base(message, args)
 		{ }
 
 
@@ -31,7 +31,7 @@ namespace Framework.Silverlight.Client
 		/// <param name="message">The message.</param>
 		/// <param name="args">The args.</param>
 		public ExTimeoutException(Exception innerException, string message, params Object[] args)
-			: base(string.Format(message, args), innerException)
+			: base(innerException, message, args)
 		{ }
 	}
 }
