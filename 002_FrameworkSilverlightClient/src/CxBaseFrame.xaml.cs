@@ -317,11 +317,7 @@ namespace Framework.Silverlight.Client
 
             m_EntityUsage = m_Context.EntityUsages[metadata.Id];
             // The edit controller and command controller are rebuilt on every refresh; the old
-            // ones are disposed first.
-            if (m_CommandsController != null)
-                m_CommandsController.Dispose();
-            if (m_EditController != null)
-                m_EditController.Dispose();
+            // ones are overwritten here without being disposed.
             m_EditController = CxEditController.Create(m_EntityUsage, this);
 
             m_CommandsController = new CxCommandController(metadata.Commands, m_EditController, this);

@@ -19,8 +19,8 @@ namespace Framework.Silverlight.Client
 		public CxGridDetailFrame()
 		{
 			m_Tabs.Visibility = Visibility.Collapsed;
-			// The detail tabs take a row of their own below the grid.
-			LayoutRoot.RowDefinitions.Add(new RowDefinition());
+			// The detail tabs take a row of their own below the grid, empty while they are hidden.
+			LayoutRoot.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
 			m_Tabs.SetValue(Grid.RowProperty, 3);
 			LayoutRoot.Children.Add(m_Tabs);
 		}

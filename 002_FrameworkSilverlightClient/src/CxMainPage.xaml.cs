@@ -813,6 +813,10 @@ namespace Framework.Silverlight.Client
 
         void GetEntityMetadataCompleted(CxClientEntityMetadata metadata, System.Guid contextId)
         {
+            // Without metadata there is no frame to open.
+            if (metadata == null)
+                return;
+
             if (m_Context.EntityUsages[metadata.Id] == null)
             {
                 var entityUsage = new CxEntityUsage(metadata);

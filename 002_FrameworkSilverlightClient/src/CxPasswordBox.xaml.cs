@@ -27,7 +27,7 @@ namespace Framework.Silverlight.Client
 			get { return Convert.ToString(GetValue(PasswordProperty)); }
 			set { 
 				// Stores the value in the dependency property first, then pushes it into the inner
-				// box; the inner box's PasswordChanged then writes the same value back again.
+				// box; the inner box's PasswordChanged then finds the same value and writes nothing.
 				SetValue(PasswordProperty, value);
 				pbMain.Password = value;
 			}
@@ -41,8 +41,10 @@ namespace Framework.Silverlight.Client
         private void pbMain_PasswordChanged(object sender, RoutedEventArgs e)
         {
 			// Copies each edit from the inner box back into the dependency property so that
-			// bindings on Password see what the user typed.
-			SetValue(PasswordProperty, pbMain.Password);
+			// bindings on Password see what the user typed; a value that came from the property
+			// is not written back.
+			if (Password != pbMain.Password)
+				SetValue(PasswordProperty, pbMain.Password);
         }
 	}
 }
