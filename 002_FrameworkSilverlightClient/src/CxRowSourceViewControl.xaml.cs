@@ -28,12 +28,6 @@ namespace Framework.Silverlight.Client
 			rsImage.Source = null;
 			foreach (CxClientRowSourceItem item in m_Attribute.RowSource.RowSourceData)
 			{
-				// A null value clears the texts but still runs the loop.
-				if (selectedValue == null)
-				{
-					rsText.Text = "";
-					rsGridText.Text = "";
-				}
 				if (item.Value != null && selectedValue != null)
 				{
 					// Values compare by their string form, so 5 and "5" match the same item.
