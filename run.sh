@@ -1,12 +1,12 @@
 #!/bin/bash
-# Builds, starts, stops and tests the web application (001_AppSilverlightServer/src)
+# Builds, starts, stops and tests the web application (App.Silverlight.Server/src)
 # behind nginx and fastcgi-mono-server4 on 127.0.0.1.
 #   ./run.sh build | start | stop | test
 # The port is the one of AppServerUrl in the web root's Web.config; FASTCGI_PORT (default port + 1) is mono's.
 set -e -o pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
-WEB=$ROOT/001_AppSilverlightServer/src
+WEB=$ROOT/App.Silverlight.Server/src
 RUN=$ROOT/.run
 PORT=$(sed -n 's|.*key="AppServerUrl" value="http://127.0.0.1:\([0-9]*\)/.*|\1|p' "$WEB/Web.config")
 FASTCGI_PORT=${FASTCGI_PORT:-$((PORT + 1))}

@@ -17,7 +17,7 @@ namespace Tests
     /// </summary>
     public class CxWebClient : IDisposable
     {
-        public static readonly string WebRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "001_AppSilverlightServer", "src"));
+        public static readonly string WebRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "App.Silverlight.Server", "src"));
 
         public static readonly string BaseUrl = Regex.Match(File.ReadAllText(Path.Combine(WebRoot, "Web.config")), @"key=""AppServerUrl"" value=""(http://[^/]+/)").Groups[1].Value;
 

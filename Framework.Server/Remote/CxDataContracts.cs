@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 
 // Data contracts of the IxAppServer service. Their wire form (contract name, namespace
 // http://schemas.datacontract.org/2004/07/Framework.Remote, member names) must match the
-// Silverlight client's generated proxy in 002_FrameworkSilverlightClient/src/AppServer, where
+// Silverlight client's generated proxy in Framework.Silverlight.Client/src/AppServer, where
 // lists are ObservableCollection<T> and the same Dictionary types are used. Only members the
 // client reads or writes are declared.
 namespace Framework.Remote

@@ -5,7 +5,7 @@ using System.ServiceModel;
 namespace Framework.Remote
 {
     /// <summary>
-    /// The service the Silverlight client calls (its proxy: 002_FrameworkSilverlightClient/src/AppServer).
+    /// The service the Silverlight client calls (its proxy: Framework.Silverlight.Client/src/AppServer).
     /// Operation and parameter names are wire names. Actions are the defaults,
     /// http://tempuri.org/IxAppServer/&lt;Op&gt; and &lt;Op&gt;Response, as the proxy expects.
     /// Errors are returned in the result's Error, not as faults.
