@@ -10,8 +10,7 @@ namespace Tracker.Silverlight.Server {
 	public class CxCreateStubsCommandHandler : IxCommandHandler {
 
 		public void ExecuteCommand(CxCommandController commandController, CxCommandData commandData) {
-			string commandId = commandData.Command.Id;
-			if (commandId != null) switch (commandId) {
+			switch (commandData.Command.Id) {
 				case "ITR_CREATESTUBS": {
 						CreateStubs(commandController, commandData);
 						break;
