@@ -6,7 +6,7 @@ namespace Framework.Silverlight.Client
 {
     public class ExWebServiceException : Exception
     {
-        CxExceptionDetails ae;
+        CxExceptionDetails m_ErrorContainer;
 
         public ExWebServiceException() 
         {
@@ -34,8 +34,8 @@ namespace Framework.Silverlight.Client
         /// </summary>
         public CxExceptionDetails ErrorContainer
         {
-            get { return ae; }
-            set { ae = value; }
+            get { return m_ErrorContainer; }
+            set { m_ErrorContainer = value; }
         }
 }
 }
