@@ -109,10 +109,10 @@ namespace Framework.Silverlight.Client
 
                         // Reads Result again and casts it to ResultDataType, so that type must
                         // match the generated Result type. A null Result reaches the handler too.
-                        ResultDataType res2 = (ResultDataType)e.GetType().GetProperty("Result").GetValue(e, null);
+                        ResultDataType resultData = (ResultDataType)e.GetType().GetProperty("Result").GetValue(e, null);
                         // The result handler runs before Detach, which clears it; a second
                         // completion would find it null.
-                        m_ResultHandler(res2, m_ContextId);
+                        m_ResultHandler(resultData, m_ContextId);
                         Detach(m_ContextId);
                     }
                 }
