@@ -87,13 +87,13 @@ namespace Framework.Silverlight.Client
                             if (errInf != null)
                             {
                                 var err = errInf.GetValue(res, null);
-                                var ret = err as Framework.Silverlight.Client.AppServer.CxExceptionDetails;
-                                if (ret != null)
+                                var errorDetails = err as Framework.Silverlight.Client.AppServer.CxExceptionDetails;
+                                if (errorDetails != null)
                                 {
                                     m_IsCancelled = true;
-                                    throw new ExWebServiceException(ret.Message)
+                                    throw new ExWebServiceException(errorDetails.Message)
                                     {
-                                        ErrorContainer = ret
+                                        ErrorContainer = errorDetails
                                     };
                                 }
                             }
