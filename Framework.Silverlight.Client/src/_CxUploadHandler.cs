@@ -29,7 +29,7 @@ namespace Framework.Silverlight.Client
         /// </summary>
         protected override void  AddAsyncEventHandler()
         {
-            (ServiceClient as IxAppServerClient).UploadCompleted += new EventHandler<UploadCompletedEventArgs>(AsyncInvokeCompleted); 
+            ServiceClient.UploadCompleted += new EventHandler<UploadCompletedEventArgs>(AsyncInvokeCompleted); 
         }
 	
         /// <summary>
