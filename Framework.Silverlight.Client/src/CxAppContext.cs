@@ -195,7 +195,7 @@ namespace Framework.Silverlight.Client
             // TransportCredentialOnly sends credentials over the transport, and the buffer limits
             // are raised to int.MaxValue so large lists and uploads are not rejected by the
             // default message size limits.
-            lBinding = new System.ServiceModel.BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly) { Name = "LargeBuffer_AppServer", MaxBufferSize = int.MaxValue, MaxReceivedMessageSize = 2147483647 };
+            lBinding = new System.ServiceModel.BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly) { Name = "LargeBuffer_AppServer", MaxBufferSize = int.MaxValue, MaxReceivedMessageSize = int.MaxValue };
             lUrl = CxConfig.Instance["AppServerUrl"];
             // WebServiceTimeout is in milliseconds. A missing or non-numeric value falls back to
             // 30000 ms, which is 30 seconds.
