@@ -205,7 +205,6 @@ namespace Framework.Silverlight.Client
             lBinding.CloseTimeout = lTimespan;
             lBinding.OpenTimeout = lTimespan;
             lBinding.ReceiveTimeout = lTimespan;
-            lBinding.ReceiveTimeout = lTimespan;
             lBinding.SendTimeout = lTimespan;
             // Throws UriFormatException when AppServerUrl is missing or not an absolute URI.
             lUri = new Uri(lUrl);

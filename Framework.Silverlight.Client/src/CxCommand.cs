@@ -240,7 +240,7 @@ namespace Framework.Silverlight.Client
             }
             set
             {
-                m_CanRunOnServer = value; ;
+                m_CanRunOnServer = value;
             }
         }
     }

@@ -126,7 +126,6 @@ namespace Framework.Silverlight.Client
             m_Context.RootWaitingControl.CancelWaiting += RootWaitingControl_CancelWaiting;
             m_ContextId = contextId;
             m_ServiceClient = serviceClient;
-            m_ContextId = contextId;
             // find method
             Type t = serviceClient.GetType();
             // Subscribes to the completed event before invoking so the completion cannot be
