@@ -387,9 +387,8 @@ namespace Framework.Silverlight.Client
 
                 foreach (String paramName in EntityUsage.EntityMetadata.WhereParamsNames)
                 {
-                    string param = paramName;
-                    queryParams.WhereValues.Add(param,
-                        ParentEntity[param]);
+                    queryParams.WhereValues.Add(paramName,
+                        ParentEntity[paramName]);
                 }
             }
 
@@ -400,8 +399,7 @@ namespace Framework.Silverlight.Client
 
                 foreach (String paramName in EntityUsage.EntityMetadata.JoinParamsNames)
                 {
-                    string param = paramName;
-                    queryParams.JoinValues.Add(param, ParentEntity[param]);
+                    queryParams.JoinValues.Add(paramName, ParentEntity[paramName]);
                 }
             }
 
