@@ -543,17 +543,16 @@ namespace Framework.Silverlight.Client
             if (m_IsDisposed)
                 return;
 
-            CxBaseFrame currentFrame = this;
             try
             {
                 // The flag stays set during RefreshEntity so the attribute changes it makes do not
                 // post back again; finally clears it even if the refresh throws.
-                currentFrame.m_DisableAutopostback = true;
-                currentFrame.Data.RefreshEntity(exprResult);
+                m_DisableAutopostback = true;
+                Data.RefreshEntity(exprResult);
             }
             finally
             {
-                currentFrame.m_DisableAutopostback = false;
+                m_DisableAutopostback = false;
             }
         }
         private delegate void RefreshDependentDataDelegate(CxExpressionResult expResult);
