@@ -53,8 +53,7 @@ namespace Framework.Silverlight.Client
                 // Image ids are looked up in upper case; an id missing from ImagesMetadata throws.
                 CxClientImageMetadata currImage = CxAppContext.Instance.ImagesMetadata[commandMetadata.ImageId.ToUpper()];
                 IxImageProvider imageProvider = (IxImageProvider) CxTypeActivator.CreateInstance(currImage.ProviderClassId);
-                BitmapImage imageSource = new BitmapImage(new Uri(imageProvider[currImage.ImageIndex], UriKind.RelativeOrAbsolute));
-                ImageSource = imageSource;
+                ImageSource = new BitmapImage(new Uri(imageProvider[currImage.ImageIndex], UriKind.RelativeOrAbsolute));
             }
             IsEnabled = commandMetadata.IsEnabled;
         }
