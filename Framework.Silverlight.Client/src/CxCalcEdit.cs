@@ -36,21 +36,21 @@ namespace Framework.Silverlight.Client
 
         protected override FrameworkElement CreateEditControl(CxAttribute attribute, Binding binding)
         {
-            CxNumericUpDown controlCreator = new CxNumericUpDown();
+            CxNumericUpDown control = new CxNumericUpDown();
             // Always two decimal places. Without a MinValue or MaxValue in the metadata the range
             // is not limited on that side.
-            controlCreator.internalUpDown.DecimalPlaces = 2;
-            controlCreator.internalUpDown.IsEnabled = !attribute.AttributeMetadata.ReadOnly;
-            controlCreator.internalUpDown.Minimum = attribute.AttributeMetadata.MinValue ?? double.MinValue;
-            controlCreator.internalUpDown.Maximum = attribute.AttributeMetadata.MaxValue ?? double.MaxValue;
-            controlCreator.internalUpDown.SetBinding(NumericUpDown.ValueProperty, binding);
+            control.internalUpDown.DecimalPlaces = 2;
+            control.internalUpDown.IsEnabled = !attribute.AttributeMetadata.ReadOnly;
+            control.internalUpDown.Minimum = attribute.AttributeMetadata.MinValue ?? double.MinValue;
+            control.internalUpDown.Maximum = attribute.AttributeMetadata.MaxValue ?? double.MaxValue;
+            control.internalUpDown.SetBinding(NumericUpDown.ValueProperty, binding);
 
             // The first path segment is the dynamic property name, e.g. "Price.Value" gives
             // "Price".
             string[] parts = binding.Path.Path.Split('.');
-            controlCreator.DinamicPropertyName = parts[0];
+            control.DinamicPropertyName = parts[0];
 
-            return controlCreator;
+            return control;
         }
 
         protected override FrameworkElement CreateGridViewControl(CxAttribute attribute, Binding binding)
