@@ -49,9 +49,9 @@ namespace Framework.Silverlight.Client
             {
                 if ( value == null )
                 {
-                    var binding = markList.ItemsSource;
+                    var itemsSource = markList.ItemsSource;
                     markList.ItemsSource = null;
-                    markList.ItemsSource = binding;
+                    markList.ItemsSource = itemsSource;
                 }
             }
         }
