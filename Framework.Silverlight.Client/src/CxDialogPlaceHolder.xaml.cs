@@ -175,8 +175,8 @@ namespace Framework.Silverlight.Client
             double uiHeight = Application.Current.Host.Content.ActualHeight;
 
             //Measuring dialog new size 
-            double holdWidth = (double)(uiWidth * m_dialog.HoldSizePercent / 100);
-            double holdHeight = (double)(uiHeight * m_dialog.HoldSizePercent / 100);
+            double holdWidth = uiWidth * m_dialog.HoldSizePercent / 100;
+            double holdHeight = uiHeight * m_dialog.HoldSizePercent / 100;
 
             //setting minsize accordingly to the holdsizepercent value
             holdWidth = (m_dialog.MinWidth > holdWidth ? m_dialog.MinWidth : holdWidth);
