@@ -84,32 +84,28 @@ namespace Framework.Silverlight.Client {
 			this.AllDependAttributes = new List<string>();
 			this.AllRowSourceFilterableAttributes = new List<string>();
 			 
-			string attrId;
 			foreach (var attrMetadata in entityMetadata.Attributes.Values)
 			{
 				AllAttributes.Add(new CxAttribute(attrMetadata));
 				foreach (var id in attrMetadata.DependentAttributesIds)
 				{
-					attrId = id;
-					if (!this.AllDependAttributes.Contains(attrId))
+					if (!this.AllDependAttributes.Contains(id))
 					{
-						this.AllDependAttributes.Add(attrId);
+						this.AllDependAttributes.Add(id);
 					}
 				}
 				foreach (var id in attrMetadata.DependentMandatoryAttributesIds)
 				{
-					attrId = id;
-					if (!this.AllDependAttributes.Contains(attrId))
+					if (!this.AllDependAttributes.Contains(id))
 					{
-						this.AllDependAttributes.Add(attrId);
+						this.AllDependAttributes.Add(id);
 					}
 				}
 				foreach (var id in attrMetadata.DependentStateIds)
 				{
-					attrId = id;
-					if (!this.AllDependAttributes.Contains(attrId))
+					if (!this.AllDependAttributes.Contains(id))
 					{
-						this.AllDependAttributes.Add(attrId);
+						this.AllDependAttributes.Add(id);
 					}
 				}
 				if (attrMetadata.HasRowSourceFilter && !this.AllRowSourceFilterableAttributes.Contains(attrMetadata.Id))
@@ -131,9 +127,7 @@ namespace Framework.Silverlight.Client {
 
 			EditableAttributes = new Dictionary<string, CxAttribute>(AllAttributes.Count);
 			if (EntityMetadata.EditableAttributes.Count > 0) {
-				string id;
-				foreach (var idlocal in this.EntityMetadata.EditableAttributes) {
-					id = idlocal;
+				foreach (var id in this.EntityMetadata.EditableAttributes) {
 					// An id in the ordered list that has no attribute makes the indexer throw; a
 					// repeated id makes Add throw.
 					attrDict[id].VisibleInDetailsView = true;
@@ -156,9 +150,7 @@ namespace Framework.Silverlight.Client {
 
 			GridOrderedAttributes = new Dictionary<string, CxAttribute>(AllAttributes.Count);
 			if (EntityMetadata.GridOrderedAttributes.Count > 0) {
-				string id;
-				foreach (var idLocal in this.EntityMetadata.GridOrderedAttributes) {
-					id = idLocal;
+				foreach (var id in this.EntityMetadata.GridOrderedAttributes) {
 					attrDict[id].VisibleInGrid = true;
 					GridOrderedAttributes.Add(id, attrDict[id]);
 				}
