@@ -39,28 +39,25 @@ namespace Framework.Silverlight.Client
 
       foreach (CxFramePersistanceInfo info in m_Items)
       {
-        CxFramePersistanceInfo tmpInfo = info;
-
-        if (tmpInfo == persistanceInfo)
+        if (info == persistanceInfo)
         {
           // Only the same instance marked deleted is removed from the stack.
           if (persistanceInfo.IsDeleted)
           {
-            records.Add(tmpInfo);
+            records.Add(info);
             continue;
           }
         }
 
-        if (persistanceInfo.QueryParams != null && tmpInfo.QueryParams.EntityUsageId == persistanceInfo.QueryParams.EntityUsageId &&
-            tmpInfo.ComparePrimaryKeys(persistanceInfo.QueryParams.PrimaryKeysValues))
+        if (persistanceInfo.QueryParams != null && info.QueryParams.EntityUsageId == persistanceInfo.QueryParams.EntityUsageId &&
+            info.ComparePrimaryKeys(persistanceInfo.QueryParams.PrimaryKeysValues))
         {
         }
       }
 
       foreach (CxFramePersistanceInfo info in records)
       {
-        CxFramePersistanceInfo tmpInfo = info;
-        m_Items.Remove(tmpInfo);
+        m_Items.Remove(info);
       }
     }
 
