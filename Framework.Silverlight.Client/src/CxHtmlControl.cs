@@ -49,7 +49,7 @@ namespace Framework.Silverlight.Client
             this.SetSize();
             this.SetLocation();
             (Application.Current.RootVisual as UserControl).SizeChanged += new SizeChangedEventHandler(RootVisual_SizeChanged);
-            this.LayoutRoot.SizeChanged += new SizeChangedEventHandler(CReportIframe_SizeChanged);
+            this.LayoutRoot.SizeChanged += new SizeChangedEventHandler(LayoutRoot_SizeChanged);
             DependencyObject ctl = this;
             
             // Only the nearest ScrollViewer is hooked, because scrolling moves this control and
@@ -74,7 +74,7 @@ namespace Framework.Silverlight.Client
             this.SetLocation();
         }
 
-        private void CReportIframe_SizeChanged(object sender, SizeChangedEventArgs e)
+        private void LayoutRoot_SizeChanged(object sender, SizeChangedEventArgs e)
         {
             this.SetSize();
             this.SetLocation();
@@ -119,7 +119,7 @@ namespace Framework.Silverlight.Client
             HtmlDocument doc = HtmlPage.Document;
             doc.Body.RemoveChild(m_IFrame);
             (Application.Current.RootVisual as UserControl).SizeChanged -= new SizeChangedEventHandler(RootVisual_SizeChanged);
-            this.LayoutRoot.SizeChanged -= new SizeChangedEventHandler(CReportIframe_SizeChanged);
+            this.LayoutRoot.SizeChanged -= new SizeChangedEventHandler(LayoutRoot_SizeChanged);
             DependencyObject ctl = this;
             while ((ctl = VisualTreeHelper.GetParent(ctl)) != null)
             {
