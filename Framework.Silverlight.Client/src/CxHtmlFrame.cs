@@ -42,13 +42,13 @@ namespace Framework.Silverlight.Client
 			// page shows through and can shrink with the frame.
 			while((parent = VisualTreeHelper.GetParent(parent)) != null)
 			{
-				PropertyInfo p1 = parent.GetType().GetProperty("Background");
-				if (p1 != null)
-					p1.SetValue(parent, new SolidColorBrush(Colors.Transparent), null);
+				PropertyInfo backgroundProperty = parent.GetType().GetProperty("Background");
+				if (backgroundProperty != null)
+					backgroundProperty.SetValue(parent, new SolidColorBrush(Colors.Transparent), null);
 
-				PropertyInfo p2 = parent.GetType().GetProperty("MinWidth");
-				if (p2 != null)
-					p2.SetValue(parent, 0, null);
+				PropertyInfo minWidthProperty = parent.GetType().GetProperty("MinWidth");
+				if (minWidthProperty != null)
+					minWidthProperty.SetValue(parent, 0, null);
 			}
 		}
 
