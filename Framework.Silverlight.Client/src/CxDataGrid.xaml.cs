@@ -127,10 +127,10 @@ namespace Framework.Silverlight.Client
           if (command.Id != "NEW") cmds.Add(command);
         }
 
-        var _edit = Frame.CommandController.Commands.FirstOrDefault(cmd => cmd.Id == "EDIT");
+        var editCommand = Frame.CommandController.Commands.FirstOrDefault(cmd => cmd.Id == "EDIT");
         // The grid becomes read-only when EDIT is missing, hidden or disabled; it is never turned
         // back to editable here.
-        if (_edit == null || !_edit.IsVisible || !_edit.IsEnabled)
+        if (editCommand == null || !editCommand.IsVisible || !editCommand.IsEnabled)
         {
           dataGrid.IsReadOnly = true;
       
