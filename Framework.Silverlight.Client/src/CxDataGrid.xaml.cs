@@ -167,11 +167,9 @@ namespace Framework.Silverlight.Client
     {
       // Expects UiBridgeProperty in the form "name:a;top", for example "show_cmd_bar:x;120" puts
       // the bar at top 120 and the pointer at 126. Fewer parts throw an index error.
-      string tempString = toShowData;
-      string[] tempStringFormat = tempString.Split(':');
-      string tempParams = tempStringFormat[1];
-      string[] tempParamsFormat = tempParams.Split(';');
-      double top = Convert.ToDouble(tempParamsFormat[1]);
+      string[] nameAndParams = toShowData.Split(':');
+      string[] parameters = nameAndParams[1].Split(';');
+      double top = Convert.ToDouble(parameters[1]);
       floatCmdBar.SetValue(Canvas.LeftProperty, 17.0);
       floatCmdBar.SetValue(Canvas.TopProperty, top);
       floatCmdBar.Visibility = Visibility.Visible;
