@@ -42,7 +42,7 @@ namespace Framework.Silverlight.Client
 			foreach (CxClientEntityMetadata item in EntityUsage.EntityMetadata.ChildEntities)
 			{
 				CxGridFrame frame = new CxGridFrame();
-				CxFrameData _frameData = new CxFrameData()
+				CxFrameData frameData = new CxFrameData()
 				{
 					EntityUsageId = item.Id,
 					ParentEntity = CurrentEntity,
@@ -52,10 +52,10 @@ namespace Framework.Silverlight.Client
 				{
 					if (attrMeta.PrimaryKey)
 					{
-						_frameData.ParentPks.Add(attrMeta.Id, CurrentEntity[attrMeta.Id]);
+						frameData.ParentPks.Add(attrMeta.Id, CurrentEntity[attrMeta.Id]);
 					}
 				}
-				frame.InitFrame(_frameData);
+				frame.InitFrame(frameData);
 				m_Tabs.Items.Add(new TabItem { Header = item.PluralCaption, Content = frame });
 				m_Tabs.Visibility = Visibility.Visible;
 			}
