@@ -172,10 +172,10 @@ namespace Framework.Silverlight.Client
 			{
 				// Values below 1 are clamped to 1; there is no upper bound against
 				// TotalPageAmount.
-				int Val = Math.Max(1, value);
-				if (m_CurrentPageIndex != Val)
+				int pageIndex = Math.Max(1, value);
+				if (m_CurrentPageIndex != pageIndex)
 				{
-					m_CurrentPageIndex = Val;
+					m_CurrentPageIndex = pageIndex;
 					UpdateUiCurrentPageOf();
 					UpdateUiButtonState();
 				}
@@ -194,13 +194,13 @@ namespace Framework.Silverlight.Client
 				if (m_PageSize != value)
 				{
 					int old = m_PageSize;
-					int NewValue = m_PageSize = value;
+					int newPageSize = m_PageSize = value;
 					UpdateUiCurrentPageOf();
 					UpdateUiPageSize();
 					UpdateUiButtonState();
 					if (!IsInUpdateMode && PageSizeChanged != null)
 					{
-						PageSizeChanged(this, new CxPageSizeChangedArgs{ OldPageSize = old, NewPageSize = NewValue });
+						PageSizeChanged(this, new CxPageSizeChangedArgs{ OldPageSize = old, NewPageSize = newPageSize });
 					}
 				}
 			}
