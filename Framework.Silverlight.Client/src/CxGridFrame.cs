@@ -379,8 +379,7 @@ namespace Framework.Silverlight.Client
 			{
 				// An empty model still runs the normal completion path, so the frame shows its
 				// no-data state and filter form.
-				CxModel tempModel = new CxModel();
-				GetModelCompleted(tempModel, Guid.NewGuid());
+				GetModelCompleted(new CxModel(), Guid.NewGuid());
 			}
 		}
 
