@@ -72,11 +72,10 @@ namespace Framework.Silverlight.Client
 
 			for (CxExceptionDetails er = error; er != null; er = er.InnerException)
 			{
-				string st = er.StackTrace;
 				fullStackTrace +=
 					"Message: " + er.Message + "\r\n" +
 					"Type: " + er.Type + "\r\n" +
-					st + "\r\n\r\n";
+					er.StackTrace + "\r\n\r\n";
 			}
 			return fullStackTrace;
 		}
