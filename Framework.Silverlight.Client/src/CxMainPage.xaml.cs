@@ -189,7 +189,7 @@ namespace Framework.Silverlight.Client
                     HtmlElement stackTraceContainer = HtmlPage.Document.GetElementById("pingErrorStackTrace");
                     stackTraceContainer.SetAttribute("value",
                                                      System.Convert.ToBase64String(
-                                                         Encoding.UTF8.GetBytes(((Exception) e.Error).ToString())));
+                                                         Encoding.UTF8.GetBytes(e.Error.ToString())));
                 }
 
                 string errorservice = CxConfig.Instance["WebservicePingErrorUrl"];

@@ -69,7 +69,7 @@ namespace Framework.Silverlight.Client
         if (treeItem.TreeItemMetadata.Visible)
         {
           CxNode node = (CxNode)itemProvider.GetUiItem(treeItem);
-          ((CxTreeView)tree).tvMain.Nodes.Add(node);
+          tree.tvMain.Nodes.Add(node);
         }
       }
 
