@@ -158,8 +158,7 @@ namespace Framework.Silverlight.Client
 
         private CxToolBoxItem GetToolBoxItemSectionById(string sectionId)
         { 
-            var tlbItem = toolBox.Items.FirstOrDefault(item => item.SectionId == sectionId);
-            return tlbItem;
+            return toolBox.Items.FirstOrDefault(item => item.SectionId == sectionId);
         }
 
         private void Page_Loaded(object sender, RoutedEventArgs e)
@@ -806,8 +805,7 @@ namespace Framework.Silverlight.Client
             }
             else
             {
-                CxClientEntityMetadata entity = m_Context.EntityUsages[m_SelectedEntityMark.EntityUsageId].EntityMetadata;
-                GetEntityMetadataCompleted(entity, Guid.NewGuid());
+                GetEntityMetadataCompleted(m_Context.EntityUsages[m_SelectedEntityMark.EntityUsageId].EntityMetadata, Guid.NewGuid());
             }
         }
 

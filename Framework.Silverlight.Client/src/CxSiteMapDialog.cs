@@ -89,8 +89,6 @@ namespace Framework.Silverlight.Client
 			               	IsExpanded = true
 			               };
 
-			Node result = mapItem;
-
 			if (!string.IsNullOrEmpty(imageId))
 			{
 				// Image keys are looked up upper-cased, so image ids match regardless of case.
@@ -105,10 +103,10 @@ namespace Framework.Silverlight.Client
 
 				IxImageProvider imageProvider = (IxImageProvider) CxTypeActivator.CreateInstance(imageMetadata.ProviderClassId);
 
-				result.Icon = imageProvider[imageMetadata.ImageIndex];
+				mapItem.Icon = imageProvider[imageMetadata.ImageIndex];
 
 			}
-			return result;
+			return mapItem;
 		}
 
 	}
