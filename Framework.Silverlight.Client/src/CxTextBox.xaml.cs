@@ -17,19 +17,19 @@ namespace Framework.Silverlight.Client {
         /// the text is written to the property directly.
         /// </summary>
         private void tbMain_TextChanged(object sender, TextChangedEventArgs e) {
-            CxBaseEntity ce = tbMain.DataContext as CxBaseEntity;
+            CxBaseEntity entity = tbMain.DataContext as CxBaseEntity;
 
-            if (ce != null) {                
-                var propertyInfo = ce.GetType().GetProperty(DinamicPropertyName);
-                var attributevalue = (CxAttributeValue)propertyInfo.GetValue(ce, null);
+            if (entity != null) {                
+                var propertyInfo = entity.GetType().GetProperty(DinamicPropertyName);
+                var attributevalue = (CxAttributeValue)propertyInfo.GetValue(entity, null);
                 attributevalue.Value = tbMain.Text;
             }
 
-            var CxFilterItem = tbMain.DataContext as CxFilterItem;
+            var filterItem = tbMain.DataContext as CxFilterItem;
 
-            if (CxFilterItem != null) {
-                var propertyInfo = CxFilterItem.GetType().GetProperty(DinamicPropertyName);
-                propertyInfo.SetValue(CxFilterItem, tbMain.Text, null);
+            if (filterItem != null) {
+                var propertyInfo = filterItem.GetType().GetProperty(DinamicPropertyName);
+                propertyInfo.SetValue(filterItem, tbMain.Text, null);
             }
 
         }
