@@ -45,7 +45,7 @@ namespace Framework.Silverlight.Client
             List<object> prms = parameters as List<object>;
             var files = (Dictionary<string, CxFileToUpload>)prms[0];
             var entity = (CxBaseEntity)prms[1];
-            List<string> uplodedFilesIds = new List<string>();
+            List<string> uploadedFileNames = new List<string>();
 
             // With no files the dialog is never shown, but the success path below still runs and
             // executes the command directly.
@@ -77,7 +77,7 @@ namespace Framework.Silverlight.Client
                 if (fileId != Guid.Empty)
                 {
                     entity.GetDynamicProperty(file.Key).Value = fileId;
-                    uplodedFilesIds.Add(file.Value.FileName);
+                    uploadedFileNames.Add(file.Value.FileName);
                 }
             }
 
@@ -88,7 +88,7 @@ namespace Framework.Silverlight.Client
                 SuccessfulUploadingDelegate successDelegate = new SuccessfulUploadingDelegate(SuccessfulUploadingHandler);
                 // Wrapped in an object[] to fill BeginInvoke's params array, so the list arrives
                 // as the handler's one argument.
-                CxAppContext.Instance.UiThreadDispatcher.BeginInvoke(successDelegate, new object[] { uplodedFilesIds });
+                CxAppContext.Instance.UiThreadDispatcher.BeginInvoke(successDelegate, new object[] { uploadedFileNames });
             }
         }
 
@@ -135,21 +135,21 @@ namespace Framework.Silverlight.Client
         /// Runs on the UI thread. When files were uploaded, the command executes only after the
         /// user dismisses the report; otherwise it executes at once.
         /// </summary>
-        private void SuccessfulUploadingHandler(IList<string> uploadedFelesNames)
+        private void SuccessfulUploadingHandler(IList<string> uploadedFileNames)
         {
             m_UploadDialog.CloseDialog();
 
-            if (uploadedFelesNames.Count > 0)
+            if (uploadedFileNames.Count > 0)
             {
                 StringBuilder str = new StringBuilder();
-                if (uploadedFelesNames.Count == 1)
+                if (uploadedFileNames.Count == 1)
                     str.Append("File ");
-                if (uploadedFelesNames.Count > 1)
+                if (uploadedFileNames.Count > 1)
                     str.Append("Files ");
 
-                foreach (var fileId in uploadedFelesNames)
+                foreach (var fileName in uploadedFileNames)
                 {
-                    str.Append("'").Append(fileId).Append("', ");
+                    str.Append("'").Append(fileName).Append("', ");
                 }
 
                 // Drops the ", " after the last name. Two files give "Files 'a.txt', 'b.txt'
