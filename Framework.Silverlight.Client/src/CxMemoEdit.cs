@@ -32,15 +32,15 @@ namespace Framework.Silverlight.Client
         {
             // Reuses the edit control so view and edit look the same, then makes it read-only and
             // restyles it.
-            CxTextBox controlCreator = (CxTextBox)CreateEditControl(attribute, binding);
-            controlCreator.tbMain.IsReadOnly = true;
-            controlCreator.tbMain.Style = (Style)CxAppContext.Instance.Resources["ReadonlyTextBoxStyle"];
-            return controlCreator;
+            CxTextBox textBox = (CxTextBox)CreateEditControl(attribute, binding);
+            textBox.tbMain.IsReadOnly = true;
+            textBox.tbMain.Style = (Style)CxAppContext.Instance.Resources["ReadonlyTextBoxStyle"];
+            return textBox;
         }
 
         protected override FrameworkElement CreateEditControl(CxAttribute attribute, Binding binding)
         {
-            CxTextBox controlCreator = new CxTextBox
+            CxTextBox textBox = new CxTextBox
             {
                 tbMain = {
                              AcceptsReturn = true,
@@ -48,13 +48,13 @@ namespace Framework.Silverlight.Client
                              VerticalScrollBarVisibility = ScrollBarVisibility.Auto
                          }
             };
-            controlCreator.tbMain.SetBinding(TextBox.TextProperty, binding);
+            textBox.tbMain.SetBinding(TextBox.TextProperty, binding);
 
             // The first binding path segment is the dynamic property name.
             string[] parts = binding.Path.Path.Split('.');
-            controlCreator.DinamicPropertyName = parts[0];
+            textBox.DinamicPropertyName = parts[0];
 
-            return controlCreator;
+            return textBox;
         }
 
         protected override FrameworkElement CreateGridViewControl(CxAttribute attribute, Binding binding)
