@@ -32,8 +32,8 @@ namespace Framework.Silverlight.Client
 				{
 					// Values compare by their string form, so 5 and "5" match the same item.
 					string rsValue = item.Value.ToString();
-					string selctedValue = selectedValue.ToString();
-					if (rsValue == selctedValue)
+					string selectedString = selectedValue.ToString();
+					if (rsValue == selectedString)
 					{
 						rsText.Text = item.Text;
 						rsGridText.Text = item.Text;
@@ -42,10 +42,10 @@ namespace Framework.Silverlight.Client
 						{
 							// Image ids are looked up in upper case; a missing id throws instead
 							// of showing no icon.
-							string capital = item.ImageId.ToUpper();
+							string imageId = item.ImageId.ToUpper();
 							CxClientImageMetadata imageMetadata;
-							if (!CxAppContext.Instance.ImagesMetadata.TryGetValue(capital, out imageMetadata))
-								throw new ExApplicationException(string.Format("Image <{0}> was not present in the images metadata", capital));
+							if (!CxAppContext.Instance.ImagesMetadata.TryGetValue(imageId, out imageMetadata))
+								throw new ExApplicationException(string.Format("Image <{0}> was not present in the images metadata", imageId));
 
 							IxImageProvider provider = (IxImageProvider)CxTypeActivator.CreateInstance(imageMetadata.ProviderClassId);
 							rsImage.Source = new BitmapImage(new Uri(provider[imageMetadata.ImageIndex], UriKind.Relative));
@@ -125,12 +125,12 @@ namespace Framework.Silverlight.Client
 			}
 			else
 			{
-				int _rsValue;
+				int numericValue;
 				// Numeric text is passed as an int, but matching uses string forms, so the result
 				// equals passing the text.
-				if (int.TryParse(internalTextBox.Text, out _rsValue))
+				if (int.TryParse(internalTextBox.Text, out numericValue))
 				{
-					SelectRsItemByValue(_rsValue);
+					SelectRsItemByValue(numericValue);
 				}
 				else
 				{
