@@ -203,10 +203,10 @@ namespace Framework.Silverlight.Client
                 }
 
                 // get portal metadata
-                CxGetPortalHandler gePortalHandler = new CxGetPortalHandler(GetPortalMetadataCompleted);
+                CxGetPortalHandler getPortalHandler = new CxGetPortalHandler(GetPortalMetadataCompleted);
                 // The first portal request passes int.MinValue as the workspace argument, whereas
                 // a workspace switch passes the chosen WorkspaceId.
-                gePortalHandler.InvokeMethod(m_Context.GetServiceClientInstance(),
+                getPortalHandler.InvokeMethod(m_Context.GetServiceClientInstance(),
                                              new List<object> { int.MinValue }, Guid.NewGuid());
             }
         }
@@ -714,12 +714,12 @@ namespace Framework.Silverlight.Client
             frame.FrameDataSaved -= new EventHandler(ActiveFrame_FrameDataSaved);
             m_Context.FrameContainer.UnloadFrame(frame);
 
-            CxGetPortalHandler gePortalHandler = new CxGetPortalHandler(GetPortalMetadataCompleted);
+            CxGetPortalHandler getPortalHandler = new CxGetPortalHandler(GetPortalMetadataCompleted);
             // Reloads the portal for the workspace chosen in the combo box, whose item Tag, the
             // parsed WorkspaceId, was kept when it was chosen: a reply during the save may rebuild
             // the combo box. This runs only after the active frame has saved its data and been
             // unloaded, so no unsaved edits are lost when the sections are rebuilt.
-            gePortalHandler.InvokeMethod(m_Context.GetServiceClientInstance(),
+            getPortalHandler.InvokeMethod(m_Context.GetServiceClientInstance(),
                                          new List<object> { m_ChosenWorkspaceId },
                                          Guid.NewGuid());
         }
