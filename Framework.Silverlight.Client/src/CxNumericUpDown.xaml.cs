@@ -63,8 +63,8 @@ namespace Framework.Silverlight.Client
 					// CxAttributeValue; otherwise the lookup or the cast fails.
 					System.Reflection.PropertyInfo propertyInfo = entity.GetType().GetProperty(DinamicPropertyName);
 
-					CxAttributeValue property = (CxAttributeValue)propertyInfo.GetValue(entity, null);
-					property.Value = value;
+					CxAttributeValue attributeValue = (CxAttributeValue)propertyInfo.GetValue(entity, null);
+					attributeValue.Value = value;
                 }
 			}
         }
