@@ -82,8 +82,8 @@ namespace Framework.Silverlight.Client
                 if ( !(CxAppContext.Instance.ImagesMetadata.TryGetValue(imageIdStr, out meta)) )
                     throw new
                       ExApplicationException(String.Format("Image <{0}> was not present in the images metadata", imageId));
-                IxImageProvider p = (IxImageProvider)CxTypeActivator.CreateInstance(meta.ProviderClassId);
-                item.Icon = p[meta.ImageIndex];
+                IxImageProvider imageProvider = (IxImageProvider)CxTypeActivator.CreateInstance(meta.ProviderClassId);
+                item.Icon = imageProvider[meta.ImageIndex];
             }
 
             return item;
