@@ -28,8 +28,8 @@ namespace Framework.Silverlight.Client
 
 			else if (e.Tag is string && (string)e.Tag == "miAbout")
 			{
-                CxMessageBox m = new CxMessageBox();
-                m.Show("Put here the text describing the application", "About...", NxDialogButtons.OK, NxMessageBoxIcon.Information);
+                CxMessageBox messageBox = new CxMessageBox();
+                messageBox.Show("Put here the text describing the application", "About...", NxDialogButtons.OK, NxMessageBoxIcon.Information);
             }
 
 			else if (e.Tag is string && (string)e.Tag == "miPing")
@@ -50,8 +50,8 @@ namespace Framework.Silverlight.Client
 			{
                 throw e.Error;
 			}
-			CxMessageBox m = new CxMessageBox();
-			m.Show(e.Result.ToString(), "OK");
+			CxMessageBox messageBox = new CxMessageBox();
+			messageBox.Show(e.Result.ToString(), "OK");
 
 		}
 
@@ -63,9 +63,9 @@ namespace Framework.Silverlight.Client
 
 		private void Menu_MouseLeave(object sender, MouseEventArgs e)
 		{
-			Liquid.Menu m = sender as Liquid.Menu;
-			if (m != null)
-				m.Hide();
+			Liquid.Menu menu = sender as Liquid.Menu;
+			if (menu != null)
+				menu.Hide();
 		}
 
 		public void Show()
